@@ -202,8 +202,7 @@ namespace SyreNo
                 return;
             }
 
-            // Copy mode overwrites nothing: File.Copy without overwrite throws because production
-            // already exists here.
+            // Copy mode replaces the existing production file with the shipped one.
             if (_distAction == DistAction.Copy)
             {
                 CopyDatabase();
@@ -919,7 +918,7 @@ namespace SyreNo
         #region Write DB functions
         private void CopyDatabase()
         {
-            File.Copy(_currentSource.FullDistPath, _currentSource.CurrentProdPath);
+            File.Copy(_currentSource.FullDistPath, _currentSource.CurrentProdPath, true);
 
         }
 

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Mono.Data.Sqlite;
+
+namespace SelteTec.Tests
+{
+	/// <summary>
+	/// Builds the database files the tests read, from SQL text, as the build and stubs/setup.sh do.
+	/// </summary>
+	public static class TestFiles
+	{
+		/// <summary>The repository this file was compiled from (tests/SelteTec.Tests/TestFiles.cs).</summary>
+		public static string RepoRoot
+		{
+			get { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(SourcePath()), "..", "..")); }
+		}
+
+		private static string SourcePath([CallerFilePath] string path = "")
+		{
+			return path;
+		}
+
+		public static string NewFolder()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "seltetec-tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		/// <summary>Runs the SQL into a new database file at path.</summary>
+		public static string Database(string path, string sql)
+		{
+			if (File.Exists(path))
+				File.Delete(path);
+			Execute(path, sql);
+			return path;
+		}
+
+		public static void Execute(string path, string sql)
+		{
+			using (SqliteConnection conn = new SqliteConnection("Data Source=" + path))
+			{
+				conn.Open();
+				using (SqliteCommand cmd = conn.CreateCommand())
+				{
+					cmd.CommandText = sql;
+					cmd.ExecuteNonQuery();
+				}
+			}
+		}
+
+		/// <summary>Runs a SQL file of the repository into a new database file at path.</summary>
+		public static string DatabaseFromFile(string path, string repoSqlPath)
+		{
+			return Database(path, File.ReadAllText(Path.Combine(RepoRoot, repoSqlPath)));
+		}
+
+		public static object Scalar(string path, string sql)
+		{
+			using (SqliteConnection conn = new SqliteConnection("Data Source=" + path))
+			{
+				conn.Open();
+				using (SqliteCommand cmd = conn.CreateCommand())
+				{
+					cmd.CommandText = sql;
+					return cmd.ExecuteScalar();
+				}
+			}
+		}
+	}
+}
