@@ -12,14 +12,24 @@ namespace LinkCommon
 	public enum TransferMethod
 	{
 		Local,
-		FTP
+		FTP,
+		File = Local,
+		Ftp = FTP,
+		Download = FTP,
+		UpdateServiceDB = FTP,
+		Queue,
+		QUEUE = Queue,
+		EmailAndDownload,
+		DownloadAndUpdateServiceDB = EmailAndDownload
 	}
 
 	public enum PackageFormat
 	{
 		BOM,
 		ListApp,
-		ADXFileFormat
+		ADXFileFormat,
+		Dataset = ListApp,
+		Database = ADXFileFormat
 	}
 
 	public enum LoggingLevel

@@ -37,10 +37,11 @@ INSERT INTO tblBOMExport VALUES ('Quantity', 1), ('PartNumber', 2), ('Descriptio
 -- Each fabricator's default FireList part number (ListNo of FireList's inventory) of a parts book
 -- item and size; FabricatorID is LinkCommon.Fabricator (1 = Jalnenia). CacheDS.InitializePartNumbers
 -- writes them into the parts book; FLInventoryByPartNumber uses them when the parts book's numbers
--- are not the fabricator's (Options.UseLocalPartNumbers off).
+-- are not the fabricator's (Options.UseLocalPartNumbers off). The sample's 1" pipe (101, 3) has
+-- none, so it keeps taking Options.FireListDefaultPipe.
 CREATE TABLE tblFLPartNumber (FabricatorID INTEGER, ItemCode INTEGER, ItemSize INTEGER, ListNo TEXT,
 	PRIMARY KEY (FabricatorID, ItemCode, ItemSize));
-INSERT INTO tblFLPartNumber VALUES (1, 101, 3, 'PI4021'), (1, 101, 4, 'PI4022'), (1, 101, 6, 'PI4024'),
+INSERT INTO tblFLPartNumber VALUES (1, 101, 4, 'PI4022'), (1, 101, 6, 'PI4024'),
 	(1, 201, 3, 'EL9021'), (1, 202, 3, 'TE0021'), (1, 203, 4, 'RD0022'), (1, 204, 3, 'CP0021'),
 	(1, 301, 6, 'OT0024'), (1, 302, 6, 'OS0024'), (1, 401, 1, 'SH0012'), (1, 501, 3, 'HR0021'),
 	(1, 501, 6, 'HR0024'), (1, 511, 3, 'HR0021'), (1, 511, 6, 'HR0024'), (1, 512, 7, 'AR0038'),

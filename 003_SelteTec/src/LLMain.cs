@@ -9,8 +9,6 @@ using Teldazo.Windows;
 using Teldazo.General;
 using Teldazo.Access;
 using Teldazo.AccessADO;
-using Teldazo.BackOffice;
-using Teldazo.EDI;
 
 
 namespace SelteTec

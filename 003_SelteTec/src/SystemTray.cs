@@ -228,7 +228,7 @@ namespace SelteTec
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTray));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemTray));
             this.mnuReq = new System.Windows.Forms.ContextMenu();
             this.mnuManual = new System.Windows.Forms.MenuItem();
             this.mnuExportFerguson = new System.Windows.Forms.MenuItem();

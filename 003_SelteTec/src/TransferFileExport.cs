@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Data;
 using C1.C1Zip;
 using Teldazo.Access;
-using Teldazo.EDI;
 using LinkCommon;
 using LinkCommon.Datasets;
 
@@ -69,6 +68,8 @@ namespace SelteTec
                 case TransferMethod.Ftp:
                     CreatePackage();
                     OnProgressUpdate(85, "Uploading to FTP Site");
+                    _packageFile = TargetFilePath;
+                    TransferPackage();
                     break;
             }
 
