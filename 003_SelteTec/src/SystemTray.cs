@@ -28,6 +28,8 @@ namespace SelteTec
         /// it for the whole program.
         /// </summary>
         private Watcher _watcher = LLMain.Watcher;
+        // The watcher raises its events on a pool thread; the icon changes on the tray's thread.
+        private System.Threading.SynchronizationContext _ui = new WindowsFormsSynchronizationContext();
         private bool disposed = false;
         #endregion
 
@@ -102,13 +104,13 @@ namespace SelteTec
             switch (e.Action)
             {
                 case BOFileAction.Deleted:
-                    SetState(e.Action);
+                    _ui.Post(delegate { SetState(e.Action); }, null);
                     break;
                 case BOFileAction.Created:
-                    SetState(e.Action);
+                    _ui.Post(delegate { SetState(e.Action); }, null);
                     break;
                 case BOFileAction.Complete:
-                    SetState(e.Action);
+                    _ui.Post(delegate { SetState(e.Action); }, null);
                     break;
             }
         }

@@ -1,0 +1,160 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using UpdateServiceClient;
+using UpdateServiceClient.UpdateService;
+using Xunit;
+
+namespace SelteTec.Tests.Update
+{
+	/// <summary>
+	/// J12 through ProcessUpdates and UpdateClient against the running update server stand-in.
+	/// The program under test is version 1.0.0.0 (SelteTec.csproj).
+	/// </summary>
+	[Collection("UpdateServer")]
+	public class UpdateTests : IDisposable
+	{
+		private readonly UpdateServer _server;
+
+		public UpdateTests(UpdateServer server)
+		{
+			_server = server;
+			_server.DownloadPath = _server.InstallerUrl;
+			File.Delete(_server.History);
+			File.Delete(Path.Combine(Path.GetTempPath(), Path.GetFileName(_server.Installer)));
+		}
+
+		public void Dispose()
+		{
+			_server.UseProxy(_server.Port);
+		}
+
+		private static FLVersion Version(int major, int minor, int build, int revision)
+		{
+			FLVersion v = new FLVersion();
+			v.Major = major;
+			v.Minor = minor;
+			v.Build = build;
+			v.Revision = revision;
+			return v;
+		}
+
+		private static bool WaitFor(Func<bool> done)
+		{
+			for (int i = 0; i < 300 && !done(); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			return done();
+		}
+
+		[Theory]
+		[InlineData("1.0.0.1", true)]
+		[InlineData("1.0.1.0", true)]
+		[InlineData("1.1.0.0", true)]
+		[InlineData("2.0.0.0", true)]
+		[InlineData("1.0.0.0", false)]
+		[InlineData("0.9.9.9", false)]
+		[InlineData("0.99.0.0", false)]
+		public void Server_offers_the_newest_release_only_when_above_the_callers_version(string newest, bool offered)
+		{
+			_server.Releases("0.5.0.0", newest);
+
+			ProcessUpdates process = new ProcessUpdates();
+
+			Assert.Equal(offered, process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
+			Assert.Equal(newest, process.LastResult.NewVersion.Major + "." + process.LastResult.NewVersion.Minor + "." +
+				process.LastResult.NewVersion.Build + "." + process.LastResult.NewVersion.Revision);
+		}
+
+		[Theory]
+		[InlineData(1, 0, 0, 1, true)]
+		[InlineData(1, 1, 0, 0, true)]
+		[InlineData(2, 0, 0, 0, true)]
+		[InlineData(1, 0, 0, 0, false)]
+		[InlineData(0, 9, 9, 9, false)]
+		[InlineData(0, 99, 0, 0, false)]
+		public void CheckVersion_is_true_only_for_a_release_above_the_exe_file_version(int major, int minor, int build, int revision, bool newer)
+		{
+			string exeVersion;
+
+			Assert.Equal(newer, new ProcessUpdates().CheckVersion(1, Version(major, minor, build, revision),
+				typeof(UpdateClient).Assembly.Location, out exeVersion));
+			Assert.Equal("1.0.0.0", exeVersion);
+		}
+
+		[Fact]
+		public void GetProductInfo_translates_the_release_of_the_version_line()
+		{
+			_server.Releases("1.2.0.0", "1.1.0.0");
+
+			ProductInfo info = new ProcessUpdates().GetProductInfo(1, false);
+
+			Assert.Equal(2, info.NewVersion.Minor);
+			Assert.Equal("Notes of 1.2.0.0", info.ReleaseNotes);
+			Assert.Equal(_server.InstallerUrl, info.DownloadPath);
+			Assert.Equal("SelteTec.exe", info.EXEName);
+			Assert.Equal("Recommended", info.ReleaseTypeText);
+		}
+
+		[Fact]
+		public void GetUpdate_from_a_local_path_copies_and_runs_the_installer_and_records_the_download()
+		{
+			_server.DownloadPath = _server.Installer;
+			_server.Releases("1.1.0.0");
+			ProcessUpdates process = new ProcessUpdates();
+			Assert.True(process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
+			int runs = _server.InstallerRuns();
+
+			process.GetUpdate();
+
+			Assert.True(WaitFor(() => _server.InstallerRuns() > runs));
+			Assert.Contains("\t10\t", File.ReadAllText(_server.History));
+		}
+
+		[Fact]
+		public void GetUpdate_over_http_downloads_with_the_progress_window_then_runs_the_installer()
+		{
+			// As on the program's UI thread (needs an X display: xvfb-run).
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			_server.Releases("1.1.0.0");
+			ProcessUpdates process = new ProcessUpdates();
+			int progress = 0;
+			bool completed = false;
+			process.DownloadProgress += delegate { progress++; };
+			process.DownloadComplete += delegate { completed = true; };
+			Assert.True(process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
+			int runs = _server.InstallerRuns();
+
+			process.GetUpdate();
+
+			Assert.Contains("\t10\t", File.ReadAllText(_server.History));
+			Assert.True(WaitFor(() => _server.InstallerRuns() > runs));
+			Assert.True(completed);
+			Assert.True(progress > 0);
+			Assert.Equal(File.ReadAllBytes(_server.Installer), File.ReadAllBytes(Path.Combine(Path.GetTempPath(), Path.GetFileName(_server.Installer))));
+		}
+
+		[Fact]
+		public void A_quiet_check_with_nothing_new_stays_silent()
+		{
+			_server.Releases("1.0.0.0");
+
+			new UpdateClient(1, 1).CheckUpdate(UpdateClient.CheckType.Quiet);
+
+			Assert.False(File.Exists(_server.History));
+		}
+
+		[Fact]
+		public void A_check_with_the_server_down_throws_to_the_caller()
+		{
+			_server.UseProxy(UpdateServer.FreePort());
+
+			Assert.Throws<WebException>(() => new UpdateClient(1, 1).CheckUpdate(UpdateClient.CheckType.Manual));
+		}
+	}
+}
