@@ -74,7 +74,7 @@ namespace SelteTec
 						if (strField == "Description") {
 							// Description is prefixed with ImperialSize and written as a quoted
 							// field, with embedded quotes doubled per CSV rules.
-							strData = "\"" + oRow["ImperialSize"] + " - " + oRow[strField].ToString().Replace("\"", "\"\"") + "\"";
+							strData = "\"" + (oRow["ImperialSize"] + " - " + oRow[strField]).Replace("\"", "\"\"") + "\"";
 							if (LinkCommon.Options.Instance.TranslateSizes) {
 								// A leading space keeps whole numbers apart; for example "1½"
 								// becomes "1 1/2".

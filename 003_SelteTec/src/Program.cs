@@ -14,6 +14,9 @@ namespace SelteTec
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new LinkApplication());
+            // Once a queue was used, Mono's queue provider keeps a connection to the broker whose
+            // threads would hold the process after Exit.
+            Environment.Exit(0);
         }
     }
 }

@@ -28,8 +28,9 @@ namespace SelteTec
         /// it for the whole program.
         /// </summary>
         private Watcher _watcher = LLMain.Watcher;
-        // The watcher raises its events on a pool thread; the icon changes on the tray's thread.
-        private System.Threading.SynchronizationContext _ui = new WindowsFormsSynchronizationContext();
+        // The watcher raises its events on a pool thread; the icon changes on the tray's thread,
+        // through this window of the tray's own.
+        private Control _ui = new Control();
         private bool disposed = false;
         #endregion
 
@@ -44,6 +45,7 @@ namespace SelteTec
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            _ui.CreateControl();
 
             _notify.Icon = SelteTec.Properties.Resources.Tray;
 
@@ -104,13 +106,13 @@ namespace SelteTec
             switch (e.Action)
             {
                 case BOFileAction.Deleted:
-                    _ui.Post(delegate { SetState(e.Action); }, null);
+                    _ui.BeginInvoke((MethodInvoker)delegate { SetState(e.Action); });
                     break;
                 case BOFileAction.Created:
-                    _ui.Post(delegate { SetState(e.Action); }, null);
+                    _ui.BeginInvoke((MethodInvoker)delegate { SetState(e.Action); });
                     break;
                 case BOFileAction.Complete:
-                    _ui.Post(delegate { SetState(e.Action); }, null);
+                    _ui.BeginInvoke((MethodInvoker)delegate { SetState(e.Action); });
                     break;
             }
         }
@@ -341,8 +343,9 @@ namespace SelteTec
         }
 
         /// <summary>
-        /// Only the designer container is disposed, which also removes the tray icon. The flag
-        /// makes repeated calls do nothing.
+        /// The designer container, the tray icon and the tray's window are disposed; Mono's container
+        /// does not hold the icon, whose finalizer would otherwise hang the exit. The flag makes
+        /// repeated calls do nothing.
         /// </summary>
         private void Dispose(bool disposing)
         {
@@ -351,6 +354,8 @@ namespace SelteTec
                 if (disposing)
                 {
                     components.Dispose();
+                    _notify.Dispose();
+                    _ui.Dispose();
                 }
                 disposed = true;
             }

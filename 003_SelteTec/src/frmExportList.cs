@@ -239,7 +239,8 @@ namespace SelteTec
 			this.txtJob.DataBindings.Add("Text", this._dataSources[0], "JobNumber");
 			this.txtJobName.DataBindings.Add("Text", this._dataSources[0], "JobName");
 			this.txtPO.DataBindings.Add("Text", this._dataSources[0], "PONumber");
-			this.dtePOJ.DataBindings.Add("Text", this._dataSources[0], "POJ");
+			// The date binds to Value: Mono's DateTimePicker cannot parse a bound date's text.
+			this.dtePOJ.DataBindings.Add("Value", this._dataSources[0], "POJ", true);
 			this.txtQDFileName.DataBindings.Add("Text", this._dataSources[0], "QDFileName");
 			this.chkMetric.DataBindings.Add("Checked", this._dataSources[0], "IsMetric");
 			this.cboJob.DataSource = this._dataSources[0];
@@ -249,6 +250,10 @@ namespace SelteTec
 			this.cboListArea.DataSource = this._dataSources[1];
 			this.cboListArea.ValueMember = "ListAreaID";
 			this.cboListArea.DisplayMember = "ListArea";
+			// Mono's combo boxes drop their selection when their list reloads (a refresh, another
+			// job); they take their binding source's position again.
+			this._dataSources[0].ListChanged += delegate { this.cboJob.SelectedIndex = this._dataSources[0].Position; };
+			this._dataSources[1].ListChanged += delegate { this.cboListArea.SelectedIndex = this._dataSources[1].Position; };
 		
 			this._myExport.ExplodeHangers = LinkCommon.Options.Instance.ExplodeHangers;
 			// ExplodeHangers is seeded from the options before binding, so the check box starts
@@ -468,6 +473,7 @@ namespace SelteTec
 					this.txtCYVEVIAFile.Text = this.filOpen.FileName;
 					this.Cursor = Cursors.WaitCursor;
 					this._myExport.SourceFilePath = this.txtCYVEVIAFile.Text;
+					this._myExport.CurrentCYVEVIAListDS.Fill();
 					this.SetUI();
 				}
 				catch (Exception ex)

@@ -356,7 +356,8 @@ namespace SelteTec {
       #endregion
 
       private void chkFireListPart_CheckedChanged(object sender, EventArgs e) {
-
+         // Mono's binding does not pass the option's change on to the button's Enabled binding.
+         this.cmdInitializeFLPN.Enabled = this.chkFireListPart.Checked;
       }
 
       private void groupBox2_Enter(object sender, EventArgs e) {

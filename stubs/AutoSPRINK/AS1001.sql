@@ -107,7 +107,7 @@ CREATE TABLE tblItem (ItemCode INTEGER PRIMARY KEY, Description TEXT);
 INSERT INTO tblItem VALUES (101, 'Pipe Sch 40'), (201, 'Elbow 90'), (202, 'Tee'), (203, 'Reducer'), (301, 'Threaded Outlet'),
 	(302, 'Sprinkler Outlet'), (401, 'Pendent Sprinkler K5.6'), (501, 'Ring Hanger Assembly'), (511, 'Adjustable Ring Hanger'),
 	(512, 'All Thread Rod'), (513, 'Beam Clamp'), (601, 'Riser Kit'), (701, 'CPVC Pipe'), (702, 'CPVC Elbow 90'), (703, 'CPVC Tee');
-CREATE TABLE tblItemDetail (ItemCode INTEGER, ItemSize INTEGER, PartNumber TEXT, BaseCost REAL);
+CREATE TABLE tblItemDetail (ItemCode INTEGER, ItemSize INTEGER, PartNumber TEXT, BaseCost CURRENCY);
 INSERT INTO tblItemDetail VALUES (101, 3, NULL, 2.10), (101, 4, 'PI4022', 2.85), (101, 6, 'PI4024', 4.40), (201, 3, 'EL9021', 1.25),
 	(202, 3, 'TE0021', 1.90), (203, 4, 'RD0022', 2.05), (301, 6, 'OT0024', 6.50), (302, 6, 'OS0024', 5.75), (401, 1, 'SH0012', 7.20),
 	(501, 3, 'HR0021', 3.10), (501, 6, 'HR0024', 3.60), (511, 3, 'HR0021', 1.60), (511, 6, 'HR0024', 2.10), (512, 7, 'AR0038', 0.95),

@@ -17,7 +17,7 @@ INSERT INTO tblItem (ItemCode, Description, CategoryID, SubCategoryID) VALUES
 	(513, 'Beam Clamp', 5, 4), (601, 'Riser Kit', 6, 0), (602, 'Check Valve', 6, 1), (603, 'Pressure Gauge', 6, 2),
 	(701, 'CPVC Pipe', 7, 1), (702, 'CPVC Elbow 90', 7, 2), (703, 'CPVC Tee', 7, 3);
 
-CREATE TABLE tblItemDetail (ItemCode INTEGER, ItemSize INTEGER, PartNumber TEXT, BaseCost REAL,
+CREATE TABLE tblItemDetail (ItemCode INTEGER, ItemSize INTEGER, PartNumber TEXT, BaseCost CURRENCY,
 	Price1 REAL, Price2 REAL, Price3 REAL, Price4 REAL, Price5 REAL, Labor1 REAL, Labor2 REAL, Labor3 REAL,
 	Labor4 REAL, Labor5 REAL, TechLabor1 REAL, TechLabor2 REAL, TechLabor3 REAL, TechLabor4 REAL, TechLabor5 REAL,
 	PRIMARY KEY (ItemCode, ItemSize));

@@ -1,5 +1,6 @@
 // Stands for the ComponentOne True DBGrid control (C1.Win.C1TrueDBGrid, commercial, not served):
 // a DataGridView with only the members the project calls.
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -134,6 +135,16 @@ namespace C1.Win.C1TrueDBGrid
 					return i;
 			}
 			return -1;
+		}
+
+		/// <summary>
+		/// Ends the cell edit that Mono's grid starts on a click of the current cell, so the grid,
+		/// not its editor, is the active control when DoubleClick handlers run.
+		/// </summary>
+		protected override void OnDoubleClick(EventArgs e)
+		{
+			EndEdit();
+			base.OnDoubleClick(e);
 		}
 
 		/// <summary>

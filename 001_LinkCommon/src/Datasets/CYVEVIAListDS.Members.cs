@@ -69,12 +69,23 @@ namespace LinkCommon.Datasets
 		}
 
 		/// <summary>
-		/// Reads back a dataset serialized in the XML remoting format (the message queue's body):
-		/// the schema is this class's own, the rows come from the diffgram.
+		/// Reads back a serialized dataset. In the XML remoting format (the message queue's body)
+		/// the schema is this class's own and the rows come from the diffgram; in the binary format
+		/// (the transfer file) the tables come whole, and their rows are merged in.
 		/// </summary>
 		protected CYVEVIAListDS(SerializationInfo info, StreamingContext context) : this()
 		{
-			this.ReadXml(new XmlTextReader(new StringReader((string)info.GetValue("XmlDiffGram", typeof(string)))), XmlReadMode.DiffGram);
+			if (this.IsBinarySerialized(info, context))
+				this.Merge(new Received(info, context), false, MissingSchemaAction.Ignore);
+			else
+				this.ReadXml(new XmlTextReader(new StringReader((string)info.GetValue("XmlDiffGram", typeof(string)))), XmlReadMode.DiffGram);
+		}
+
+		private class Received : DataSet
+		{
+			public Received(SerializationInfo info, StreamingContext context) : base(info, context)
+			{
+			}
 		}
 
 		public string DBPath
@@ -386,14 +397,17 @@ namespace LinkCommon.Datasets
 		}
 
 		/// <summary>
-		/// Records in the control table the job and list area that a prepared copy holds.
+		/// Records in the control table the job and list area that a prepared copy holds; rows it
+		/// deleted and has not accepted yet are passed over.
 		/// </summary>
 		public void SetDesignerControlValues()
 		{
-			if (tableJob.Count > 0)
-				SetControlValue("JobNumber", tableJob[0].JobNumber);
-			if (tableListArea.Count > 0)
-				SetControlValue("ListAreaID", tableListArea[0].ListAreaID.ToString());
+			DataRow[] jobs = tableJob.Select();
+			DataRow[] listAreas = tableListArea.Select();
+			if (jobs.Length > 0)
+				SetControlValue("JobNumber", ((JobRow)jobs[0]).JobNumber);
+			if (listAreas.Length > 0)
+				SetControlValue("ListAreaID", ((ListAreaRow)listAreas[0]).ListAreaID.ToString());
 		}
 
 		private void SetControlValue(string name, string value)

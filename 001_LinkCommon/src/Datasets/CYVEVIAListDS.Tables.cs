@@ -3,6 +3,7 @@
 namespace LinkCommon.Datasets {
     using System;
     using System.Data;
+    using System.Runtime.Serialization;
     
     [Serializable()]
     public partial class CYVEVIAListDS : DataSet {
@@ -123,6 +124,8 @@ namespace LinkCommon.Datasets {
         [Serializable()]
         public abstract class ListTable<TRow> : DataTable, System.Collections.Generic.IEnumerable<TRow> where TRow : DataRow {
             protected ListTable(string name) : base(name) { }
+            // Tables read back from a dataset serialized in the binary remoting format (the transfer file).
+            protected ListTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public int Count { get { return this.Rows.Count; } }
             public TRow this[int index] { get { return ((TRow)(this.Rows[index])); } }
             public System.Collections.Generic.IEnumerator<TRow> GetEnumerator() { foreach (TRow row in this.Rows) yield return row; }
@@ -132,6 +135,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class JobDataTable : ListTable<JobRow> {
+            protected JobDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public JobDataTable() : base("Job") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("JobName", typeof(string));
@@ -167,6 +171,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class ListAreaDataTable : ListTable<ListAreaRow> {
+            protected ListAreaDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public ListAreaDataTable() : base("ListArea") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("ListAreaID", typeof(int));
@@ -186,6 +191,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class PipeGroupDataTable : ListTable<PipeGroupRow> {
+            protected PipeGroupDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public PipeGroupDataTable() : base("PipeGroup") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("ListAreaID", typeof(int));
@@ -219,6 +225,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class PieceDataTable : ListTable<PieceRow> {
+            protected PieceDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public PieceDataTable() : base("Piece") {
                 base.Columns.Add("PieceID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -271,6 +278,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class MakeOnDataTable : ListTable<MakeOnRow> {
+            protected MakeOnDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public MakeOnDataTable() : base("MakeOn") {
                 base.Columns.Add("PieceID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -295,6 +303,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class OutletDataTable : ListTable<OutletRow> {
+            protected OutletDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public OutletDataTable() : base("Outlet") {
                 base.Columns.Add("PieceID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -325,6 +334,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class BOMDataTable : ListTable<BOMRow> {
+            protected BOMDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public BOMDataTable() : base("BOM") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("ListAreaID", typeof(int));
@@ -349,6 +359,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class LooseDataTable : ListTable<LooseRow> {
+            protected LooseDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public LooseDataTable() : base("Loose") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("ListAreaID", typeof(int));
@@ -372,6 +383,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class HangerDataTable : ListTable<HangerRow> {
+            protected HangerDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public HangerDataTable() : base("Hanger") {
                 base.Columns.Add("HangerID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -413,6 +425,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class AssemblyDataTable : ListTable<AssemblyRow> {
+            protected AssemblyDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public AssemblyDataTable() : base("Assembly") {
                 base.Columns.Add("ListID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -441,6 +454,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class AssemblyDetailDataTable : ListTable<AssemblyDetailRow> {
+            protected AssemblyDetailDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public AssemblyDetailDataTable() : base("AssemblyDetail") {
                 base.Columns.Add("ListID", typeof(int));
                 base.Columns.Add("ItemCode", typeof(int));
@@ -462,6 +476,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class HangerDetailDataTable : ListTable<HangerDetailRow> {
+            protected HangerDetailDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public HangerDetailDataTable() : base("HangerDetail") {
                 base.Columns.Add("HangerID", typeof(int));
                 base.Columns.Add("ItemCode", typeof(int));
@@ -489,6 +504,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class PlasticPipeDataTable : ListTable<PlasticPipeRow> {
+            protected PlasticPipeDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public PlasticPipeDataTable() : base("PlasticPipe") {
                 base.Columns.Add("PieceID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -512,6 +528,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class PlasticFittingDataTable : ListTable<PlasticFittingRow> {
+            protected PlasticFittingDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public PlasticFittingDataTable() : base("PlasticFitting") {
                 base.Columns.Add("PieceID", typeof(int));
                 base.Columns.Add("JobNumber", typeof(string));
@@ -534,6 +551,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class PlasticStickDataTable : ListTable<PlasticStickRow> {
+            protected PlasticStickDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public PlasticStickDataTable() : base("PlasticStick") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("ListAreaID", typeof(int));
@@ -556,6 +574,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class BadItemsDataTable : ListTable<BadItemsRow> {
+            protected BadItemsDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public BadItemsDataTable() : base("BadItems") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("ListAreaID", typeof(int));
@@ -581,6 +600,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class LineDataTable : ListTable<LineRow> {
+            protected LineDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public LineDataTable() : base("Line") {
                 base.Columns.Add("JobNumber", typeof(string));
                 base.Columns.Add("LineLabel", typeof(string));
@@ -596,6 +616,7 @@ namespace LinkCommon.Datasets {
         
         [Serializable()]
         public partial class ControlDataTable : ListTable<ControlRow> {
+            protected ControlDataTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
             public ControlDataTable() : base("Control") {
                 base.Columns.Add("Name", typeof(string));
                 base.Columns.Add("Value", typeof(string));

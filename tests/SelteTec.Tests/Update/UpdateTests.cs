@@ -42,6 +42,21 @@ namespace SelteTec.Tests.Update
 			return v;
 		}
 
+		private class ThisThread : SynchronizationContext
+		{
+			private readonly Control _control = new Control();
+
+			public ThisThread()
+			{
+				_control.CreateControl();
+			}
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				_control.BeginInvoke(d, state);
+			}
+		}
+
 		private static bool WaitFor(Func<bool> done)
 		{
 			for (int i = 0; i < 300 && !done(); i++)
@@ -120,23 +135,33 @@ namespace SelteTec.Tests.Update
 		public void GetUpdate_over_http_downloads_with_the_progress_window_then_runs_the_installer()
 		{
 			// As on the program's UI thread (needs an X display: xvfb-run).
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-			_server.Releases("1.1.0.0");
-			ProcessUpdates process = new ProcessUpdates();
-			int progress = 0;
-			bool completed = false;
-			process.DownloadProgress += delegate { progress++; };
-			process.DownloadComplete += delegate { completed = true; };
-			Assert.True(process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
-			int runs = _server.InstallerRuns();
+			// Mono's WindowsFormsSynchronizationContext posts to the thread that made the first
+			// control of the process, which another test may have made; this one posts to this thread.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+			try
+			{
+				SynchronizationContext.SetSynchronizationContext(new ThisThread());
+				_server.Releases("1.1.0.0");
+				ProcessUpdates process = new ProcessUpdates();
+				int progress = 0;
+				bool completed = false;
+				process.DownloadProgress += delegate { progress++; };
+				process.DownloadComplete += delegate { completed = true; };
+				Assert.True(process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
+				int runs = _server.InstallerRuns();
 
-			process.GetUpdate();
+				process.GetUpdate();
 
-			Assert.Contains("\t10\t", File.ReadAllText(_server.History));
-			Assert.True(WaitFor(() => _server.InstallerRuns() > runs));
-			Assert.True(completed);
-			Assert.True(progress > 0);
-			Assert.Equal(File.ReadAllBytes(_server.Installer), File.ReadAllBytes(Path.Combine(Path.GetTempPath(), Path.GetFileName(_server.Installer))));
+				Assert.Contains("\t10\t", File.ReadAllText(_server.History));
+				Assert.True(WaitFor(() => _server.InstallerRuns() > runs));
+				Assert.True(completed);
+				Assert.True(progress > 0);
+				Assert.Equal(File.ReadAllBytes(_server.Installer), File.ReadAllBytes(Path.Combine(Path.GetTempPath(), Path.GetFileName(_server.Installer))));
+			}
+			finally
+			{
+				WindowsFormsSynchronizationContext.AutoInstall = true;
+			}
 		}
 
 		[Fact]

@@ -1,0 +1,195 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using C1.Win.C1TrueDBGrid;
+using LinkCommon;
+using LinkCommon.Datasets;
+using Xunit;
+using static SelteTec.Tests.Program.ProgramHost;
+
+namespace SelteTec.Tests.Program
+{
+	/// <summary>
+	/// The screens as the tray and the export dialog open them, on the sample listing (job 1001,
+	/// list area 1: a part missing from the parts book and a 1" pipe without a part number): J4
+	/// options, J8 review, J9 missing parts and the alerts, J11 parts book, J14 refresh.
+	/// </summary>
+	[Collection("ProgramData")]
+	public class ScreenTests : IDisposable
+	{
+		private readonly ProgramHost _host = new ProgramHost();
+
+		public void Dispose()
+		{
+			_host.Dispose();
+		}
+
+		private string PartNumber(int itemCode, int itemSize)
+		{
+			return Convert.ToString(TestFiles.Scalar(_host.Parts, "select PartNumber from tblItemDetail where ItemCode = " + itemCode + " and ItemSize = " + itemSize));
+		}
+
+		[Fact]
+		public void OptionsShowTheSavedValuesAndOkWritesThem()
+		{
+			Options options = Options.Instance;
+			string path = Path.Combine(Options.DefaultDataFolder, "Options.xml");
+			string aside = Path.Combine(_host.Dir, "Options.xml");
+			object[] saved = { options.ShopCustomerCode, options.TransferMethod, options.UseLocalPartNumbers };
+			if (File.Exists(path))
+				File.Move(path, aside);
+			try
+			{
+				options.ShopCustomerCode = "C42";
+				options.TransferMethod = TransferMethod.FTP;
+				options.UseLocalPartNumbers = true;
+				using (frmOptions form = new frmOptions())
+				{
+					form.Show();
+					TextBox code = Field<TextBox>(form, "txtShopCustomerCode");
+					Assert.Equal("C42", code.Text);
+					Assert.Equal(_host.Parts, Field<TextBox>(form, "txtParts").Text);
+					Assert.True(Field<RadioButton>(form, "rbVR8").Checked);
+					Assert.Equal(options.CurrentFabricator, Field<ComboBox>(form, "cboFabricator").SelectedValue);
+
+					Field<TabControl>(form, "tabMain").SelectedTab = Field<TabPage>(form, "tabCYVEVIA");
+					Assert.True(Field<Panel>(form, "pnlTransferFTP").Visible);
+					Assert.False(Field<Panel>(form, "pnlTransferFile").Visible);
+					Field<RadioButton>(form, "rbMQ").Checked = true;
+					Assert.True(Field<Panel>(form, "pnlMQ").Visible);
+					Assert.False(Field<Panel>(form, "pnlTransferFTP").Visible);
+
+					// Local part numbers off: nothing to initialize.
+					Field<CheckBox>(form, "chkFireListPart").Checked = false;
+					Assert.False(options.UseLocalPartNumbers);
+					Assert.False(Field<Button>(form, "cmdInitializeFLPN").Enabled);
+
+					code.Text = "C43";
+					code.DataBindings[0].WriteValue();
+					Call(form, "cmdOk_Click", null, EventArgs.Empty);
+				}
+				string xml = File.ReadAllText(path);
+				Assert.Contains("<ShopCustomerCode>C43</ShopCustomerCode>", xml);
+				Assert.Contains("<TransferMethod>Queue</TransferMethod>", xml);
+				Assert.Contains("<UseLocalPartNumbers>false</UseLocalPartNumbers>", xml);
+			}
+			finally
+			{
+				options.ShopCustomerCode = (string)saved[0];
+				options.TransferMethod = (TransferMethod)saved[1];
+				options.UseLocalPartNumbers = (bool)saved[2];
+				File.Delete(path);
+				if (File.Exists(aside))
+					File.Move(aside, path);
+			}
+		}
+
+		[Fact]
+		public void ReviewTakesADroppedPartNumberOpensThePartAndWritesItOnClose()
+		{
+			FireListExport export = new FireListExport(_host.Listing);
+			export.CurrentCYVEVIAListDS.Fill();
+			using (frmBOM review = new frmBOM(export, "1001", 1))
+			{
+				review.Show();
+				Field<TabControl>(review, "tabMain").SelectedTab = Field<TabPage>(review, "tabBOM");
+				C1TrueDBGrid grid = Field<C1TrueDBGrid>(review, "grdBOM");
+				Assert.Equal("Level 1", Field<TextBox>(review, "txtListArea").Text);
+				Assert.Equal(export.CurrentCYVEVIAListDS.BOM.Select("JobNumber = '1001' AND ListAreaID = 1").Length, grid.Rows.Count);
+				Assert.Equal(2, Field<C1TrueDBGrid>(review, "grdHanger").Rows.Count);
+
+				// The material selector's inventory row, dropped on the 1" pipe.
+				using (frmMaterial material = new frmMaterial())
+				{
+					material.Show();
+					DataGridView inventory = Field<DataGridView>(material, "grdMaterial");
+					Assert.Equal(LCMain.CacheDS.FLInventory.Count, inventory.Rows.Count);
+				}
+				CacheDS.FLInventoryRow pipe = LCMain.CacheDS.FLInventory.FindByListNo("PI4021");
+				int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(grid[r.Index, "ItemCode"]) == 101 && Convert.ToInt32(grid[r.Index, "ItemSize"]) == 3).Index;
+				Rectangle bounds = grid.GetRowDisplayRectangle(row, true);
+				Point drop = grid.PointToScreen(new Point(bounds.X + 5, bounds.Y + bounds.Height / 2));
+				Call(review, "grdBOM_DragDrop", grid, new DragEventArgs(new DataObject(pipe), 0, drop.X, drop.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal("PI4021", grid[row, "PartNumber"]);
+
+				grid.Focus();
+				grid.CurrentCell = grid[0, 2];
+				string part = null;
+				Dialog<frmPart>(() => Call(review, "grdBOM_DoubleClick", grid, EventArgs.Empty), f => part = Field<Label>(f, "lblItem").Text);
+				Assert.Equal(grid[2, "ItemCode"] + " - " + export.CurrentCYVEVIAListDS.BOM.Select("ItemCode = " + grid[2, "ItemCode"])[0]["Description"], part);
+
+				Field<CheckBox>(review, "chkUpdateParts").Checked = true;
+				review.Close();
+			}
+			Assert.Equal("PI4021", PartNumber(101, 3));
+			Assert.False(export.CurrentCYVEVIAListDS.HasPNOverride("1001", 1));
+		}
+
+		[Fact]
+		public void TheAlertOpensTheMissingPartsAndRefreshKeepsTheListAreaOfTheReloadedListing()
+		{
+			LLMain.Watcher.SourceFilePath = _host.Listing;
+			using (frmExportList dialog = new frmExportList(LinkTarget.FireList))
+			{
+				dialog.Show();
+				Assert.True(Pump(() => Field<TextBox>(dialog, "txtJobName").Text == "Main Street Office"));
+				ComboBox listArea = Field<ComboBox>(dialog, "cboListArea");
+				Panel alert = Field<Panel>(dialog, "pnlAlert");
+				Assert.Equal("Level 1", listArea.Text);
+				Assert.True(alert.Visible);
+				Assert.Equal(Cursors.Hand, alert.Cursor);
+
+				int missing = 0;
+				Dialog<frmMissingParts>(() => Call(dialog, "pnlAlert_Click", alert, EventArgs.Empty),
+					f => missing = Field<DataGridView>(f, "grdParts").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToInt32(r.Cells["ItemCode"].Value) == 9001));
+				Assert.Equal(1, missing);
+
+				// The listing again, now without the missing part: only the pipe that took the
+				// default part number is left to warn of, and the alert opens nothing.
+				TestFiles.Execute(_host.Listing, "DELETE FROM tbltempMaterial WHERE ItemCode = 9001; UPDATE tblJob SET JobName = 'Reloaded' WHERE JobNumber = '1001'");
+				Call(dialog, "RefreshMaterial");
+				Assert.Equal("Reloaded", Field<TextBox>(dialog, "txtJobName").Text);
+				Assert.Equal("Level 1", listArea.Text);
+				Assert.Equal(1, listArea.SelectedValue);
+				Assert.True(alert.Visible);
+				Assert.Equal(Cursors.Default, alert.Cursor);
+				Assert.True(Field<Button>(dialog, "cmdExport").Enabled);
+				dialog.Close();
+			}
+		}
+
+		[Fact]
+		public void AListingWithoutJobsLeavesExportDisabled()
+		{
+			LLMain.Watcher.SourceFilePath = Path.Combine(_host.Dir, "AS0000.mdb");
+			using (frmExportList dialog = new frmExportList(LinkTarget.FireList))
+			{
+				dialog.Show();
+				Application.DoEvents();
+				Assert.False(Field<Button>(dialog, "cmdExport").Enabled);
+				Assert.Equal("N/A", Field<Label>(dialog, "lblLastRefresh").Text);
+				dialog.Close();
+			}
+		}
+
+		[Fact]
+		public void PartsBookScreenSavesAnEditedPartNumber()
+		{
+			using (frmPartsBook book = new frmPartsBook())
+			{
+				book.Show();
+				DataGridView grid = Field<DataGridView>(book, "grdParts");
+				Assert.Equal(TestFiles.Scalar(_host.Parts, "select count(*) from tblItemDetail"), (long)grid.Rows.Count);
+				DataGridViewRow valve = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ItemCode"].Value) == 602);
+				grid.CurrentCell = valve.Cells["PartNumber"];
+				valve.Cells["PartNumber"].Value = "CV0602";
+				Call(book, "cmdSave_Click", null, EventArgs.Empty);
+			}
+			Assert.Equal("CV0602", PartNumber(602, 6));
+			Assert.Equal("TE0021", PartNumber(202, 3));
+		}
+	}
+}
