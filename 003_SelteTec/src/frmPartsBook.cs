@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using LinkCommon;
+using LinkCommon.Datasets;
 using Teldazo.Access;
 
 namespace SelteTec
@@ -44,13 +45,7 @@ namespace SelteTec
             {
                 conn.Open();
                 foreach (DataRow row in changes.Rows)
-                {
-                    OleDbCommand cmd = new OleDbCommand("UPDATE tblItemDetail SET PartNumber = ? WHERE ItemCode = ? AND ItemSize = ?", conn);
-                    cmd.Parameters.AddWithValue("@PartNumber", row["PartNumber"]);
-                    cmd.Parameters.AddWithValue("@ItemCode", row["ItemCode"]);
-                    cmd.Parameters.AddWithValue("@ItemSize", row["ItemSize"]);
-                    cmd.ExecuteNonQuery();
-                }
+                    CacheDS.SetPartNumber(conn, row["ItemCode"], row["ItemSize"], row["PartNumber"]);
             }
             _parts.AcceptChanges();
         }

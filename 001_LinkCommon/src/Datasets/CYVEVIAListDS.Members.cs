@@ -465,13 +465,7 @@ namespace LinkCommon.Datasets
 			{
 				conn.Open();
 				foreach (KeyValuePair<string, object> item in changed)
-				{
-					OleDbCommand cmd = new OleDbCommand("UPDATE tblItemDetail SET PartNumber = ? WHERE ItemCode = ? AND ItemSize = ?", conn);
-					cmd.Parameters.AddWithValue("@PartNumber", item.Value);
-					cmd.Parameters.AddWithValue("@ItemCode", items[item.Key][0]);
-					cmd.Parameters.AddWithValue("@ItemSize", items[item.Key][1]);
-					cmd.ExecuteNonQuery();
-				}
+					CacheDS.SetPartNumber(conn, items[item.Key][0], items[item.Key][1], item.Value);
 			}
 		}
 

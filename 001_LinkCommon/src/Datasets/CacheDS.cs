@@ -99,14 +99,20 @@ namespace LinkCommon.Datasets
 			{
 				conn.Open();
 				foreach (DataRow row in _flPartNumber.Rows)
-				{
-					OleDbCommand cmd = new OleDbCommand("UPDATE tblItemDetail SET PartNumber = ? WHERE ItemCode = ? AND ItemSize = ?", conn);
-					cmd.Parameters.AddWithValue("@PartNumber", row["ListNo"]);
-					cmd.Parameters.AddWithValue("@ItemCode", row["ItemCode"]);
-					cmd.Parameters.AddWithValue("@ItemSize", row["ItemSize"]);
-					cmd.ExecuteNonQuery();
-				}
+					SetPartNumber(conn, row["ItemCode"], row["ItemSize"], row["ListNo"]);
 			}
+		}
+
+		/// <summary>
+		/// Writes one item size's part number into the parts book on the open connection.
+		/// </summary>
+		public static void SetPartNumber(OleDbConnection partsConnection, object itemCode, object itemSize, object partNumber)
+		{
+			OleDbCommand cmd = new OleDbCommand("UPDATE tblItemDetail SET PartNumber = ? WHERE ItemCode = ? AND ItemSize = ?", partsConnection);
+			cmd.Parameters.AddWithValue("@PartNumber", partNumber);
+			cmd.Parameters.AddWithValue("@ItemCode", itemCode);
+			cmd.Parameters.AddWithValue("@ItemSize", itemSize);
+			cmd.ExecuteNonQuery();
 		}
 
 		public class FLInventoryDataTable : TypedTable<FLInventoryRow>
