@@ -122,15 +122,12 @@ namespace LinkCommon.Datasets {
         /// What every typed table has: the row count, typed rows by index and foreach over the rows.
         /// </summary>
         [Serializable()]
-        public abstract class ListTable<TRow> : DataTable, System.Collections.Generic.IEnumerable<TRow> where TRow : DataRow {
+        public abstract class ListTable<TRow> : TypedTable<TRow>, System.Collections.Generic.IEnumerable<TRow> where TRow : DataRow {
             protected ListTable(string name) : base(name) { }
             // Tables read back from a dataset serialized in the binary remoting format (the transfer file).
             protected ListTable(SerializationInfo info, StreamingContext context) : base(info, context) { }
-            public int Count { get { return this.Rows.Count; } }
-            public TRow this[int index] { get { return ((TRow)(this.Rows[index])); } }
             public System.Collections.Generic.IEnumerator<TRow> GetEnumerator() { foreach (TRow row in this.Rows) yield return row; }
             System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return this.Rows.GetEnumerator(); }
-            protected override Type GetRowType() { return typeof(TRow); }
         }
         
         [Serializable()]

@@ -1,11 +1,12 @@
 using System;
 using System.Data;
+using System.Runtime.Serialization;
 
 namespace LinkCommon.Datasets
 {
 	/// <summary>
-	/// Base of the hand-written typed tables of FireListDS and CacheDS: rows of type TRow,
-	/// indexed and counted like a generated typed table.
+	/// Base of the hand-written typed tables of the datasets: rows of type TRow, indexed and
+	/// counted like a generated typed table.
 	/// </summary>
 	public class TypedTable<TRow> : DataTable where TRow : DataRow
 	{
@@ -14,6 +15,17 @@ namespace LinkCommon.Datasets
 		public TypedTable(string tableName, Func<DataRowBuilder, TRow> newRow) : base(tableName)
 		{
 			_newRow = newRow;
+		}
+
+		/// <summary>
+		/// For tables that make their rows in their own NewRowFromBuilder.
+		/// </summary>
+		protected TypedTable(string tableName) : base(tableName)
+		{
+		}
+
+		protected TypedTable(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
 		}
 
 		public int Count
