@@ -57,7 +57,7 @@ namespace SelteTec
             switch (_transferMethod)
             {
                 // File packages straight to the target path. Queue sends the dataset without
-                // creating a zip. FTP only builds the zip in the temp folder here.
+                // creating a zip. FTP builds the zip in the temp folder and uploads it.
                 case TransferMethod.File:
                     CreatePackage();
                     TransferPackage();

@@ -38,6 +38,8 @@ namespace SelteTec
             this.cmdDown = new System.Windows.Forms.Button();
             this.cmdOK = new System.Windows.Forms.Button();
             this.cmdCancel = new System.Windows.Forms.Button();
+            this.lblFormat = new System.Windows.Forms.Label();
+            this.cboFormat = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
             // label1
@@ -126,6 +128,23 @@ namespace SelteTec
             this.cmdCancel.TabIndex = 9;
             this.cmdCancel.Text = "Cancel";
             // 
+            // lblFormat
+            // 
+            this.lblFormat.AutoSize = true;
+            this.lblFormat.Location = new System.Drawing.Point(12, 281);
+            this.lblFormat.Name = "lblFormat";
+            this.lblFormat.Size = new System.Drawing.Size(58, 13);
+            this.lblFormat.TabIndex = 10;
+            this.lblFormat.Text = "File Format";
+            // 
+            // cboFormat
+            // 
+            this.cboFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboFormat.Location = new System.Drawing.Point(80, 277);
+            this.cboFormat.Name = "cboFormat";
+            this.cboFormat.Size = new System.Drawing.Size(82, 21);
+            this.cboFormat.TabIndex = 11;
+            // 
             // frmBOMExportFormat
             // 
             this.AcceptButton = this.cmdOK;
@@ -143,6 +162,8 @@ namespace SelteTec
             this.Controls.Add(this.cmdDown);
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.cmdCancel);
+            this.Controls.Add(this.lblFormat);
+            this.Controls.Add(this.cboFormat);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -166,5 +187,7 @@ namespace SelteTec
         private System.Windows.Forms.Button cmdDown;
         private System.Windows.Forms.Button cmdOK;
         private System.Windows.Forms.Button cmdCancel;
+        private System.Windows.Forms.Label lblFormat;
+        private System.Windows.Forms.ComboBox cboFormat;
     }
 }

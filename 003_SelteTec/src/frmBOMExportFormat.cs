@@ -6,13 +6,18 @@ using LinkCommon;
 namespace SelteTec
 {
     /// <summary>
-    /// Chooses and orders the columns of the BOM export file. OK keeps them with the options.
+    /// Chooses the BOM export file's format (CSV or TAB) and orders its columns. OK keeps them with
+    /// the options.
     /// </summary>
     public partial class frmBOMExportFormat : Form
     {
         public frmBOMExportFormat()
         {
             InitializeComponent();
+
+            foreach (BOMExportFormat format in Enum.GetValues(typeof(BOMExportFormat)))
+                cboFormat.Items.Add(format);
+            cboFormat.SelectedItem = Options.Instance.BOMExportFormat;
 
             foreach (DataRow row in Options.Instance.BOMExportList.Rows)
                 lstChosen.Items.Add(row["ColumnName"].ToString());
@@ -75,6 +80,7 @@ namespace SelteTec
                 row["ColumnName"] = column;
                 list.Rows.Add(row);
             }
+            Options.Instance.BOMExportFormat = (BOMExportFormat)cboFormat.SelectedItem;
             Options.Instance.SaveOptions();
             Close();
         }

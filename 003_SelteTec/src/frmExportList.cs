@@ -83,13 +83,13 @@ namespace SelteTec
 			switch (this._target)
 			{
 				case LinkTarget.FireList:
-					this._myExport.TargetFile = this.txtJob.Text + ".JOB";
+					this._myExport.TargetFile = this.CurrentJob.JobNumber + ".JOB";
 					this.txtFile.Text = Path.Combine(LinkCommon.Options.Instance.FireListTargetFolder, _myExport.TargetFile);
 					break;
 				case LinkTarget.TransferFile:
 					// Job 1234 at 14:05 gives "1234_14_05.mtf". The time is taken when the job
 					// changes or SetUI runs, not at export.
-					this._myExport.TargetFile = this.txtJob.Text + "_" + DateTime.Now.ToString("HH_mm") + ".mtf";
+					this._myExport.TargetFile = this.CurrentJob.JobNumber + "_" + DateTime.Now.ToString("HH_mm") + ".mtf";
 					switch (LinkCommon.Options.Instance.TransferMethod)
 					{
 						case TransferMethod.File:
@@ -120,7 +120,7 @@ namespace SelteTec
 				case LinkTarget.BOMExport:
 					// Job 1234 at 14:05 gives "1234_14_05." plus the format's enum name. Only this
 					// branch sets TargetFilePath here; Export sets it from txtFile again.
-					string fileName = this.txtJob.Text + "_" + DateTime.Now.ToString("HH_mm") + "." + LinkCommon.Options.Instance.BOMExportFormat.ToString();
+					string fileName = this.CurrentJob.JobNumber + "_" + DateTime.Now.ToString("HH_mm") + "." + LinkCommon.Options.Instance.BOMExportFormat.ToString();
 					this.txtFile.Text = Path.Combine(LinkCommon.Options.Instance.TransferTarget, fileName);
 					this._myExport.TargetFilePath = this.txtFile.Text;
 					break;
@@ -567,6 +567,7 @@ namespace SelteTec
 		{
 			frmBOMExportFormat formatForm = new frmBOMExportFormat();
 			formatForm.ShowDialog();
+			this.SetJobFile();
 		}
 		
 		private void frmExportList_Shown(object sender, EventArgs e)
