@@ -13,8 +13,7 @@ namespace C1.Win.C1TrueDBGrid
 	public enum RowSizingEnum
 	{
 		None,
-		AllRows,
-		IndividualRows
+		AllRows
 	}
 
 	public class C1TrueDBGrid : DataGridView

@@ -30,21 +30,10 @@ namespace ADOX
 	{
 		object _activeConnection;
 
-		/// <summary>An open ADODB.Connection, or a connection string.</summary>
+		/// <summary>An open ADODB.Connection.</summary>
 		public object ActiveConnection
 		{
-			get { return _activeConnection; }
-			set
-			{
-				string connectionString = value as string;
-				if (connectionString != null)
-				{
-					ADODB.Connection conn = new ADODB.Connection();
-					conn.Open(connectionString, "", "", 0);
-					value = conn;
-				}
-				_activeConnection = value;
-			}
+			set { _activeConnection = value; }
 		}
 
 		internal OleDbConnection Connection

@@ -1,5 +1,12 @@
 // Stand-in for the Jet OLE DB provider under Mono: the Jet SQL that the project's statements use,
-// rewritten for SQLite (the .mdb files are SQLite 3 files). Only these rewrites, nothing else.
+// rewritten for SQLite (the .mdb files are SQLite 3 files). Only these rewrites, nothing else:
+//  - [MS Access;Database=file;…].Table → jetextN.Table, file attached as jetextN for the statement;
+//  - DELETE * FROM → DELETE FROM;
+//  - UPDATE a INNER JOIN b ON c SET a.x = b.y … WHERE w → UPDATE a SET x = b.y … FROM b WHERE c AND (w);
+//  - IsNull(x), x without parentheses → (x IS NULL);
+//  - [a.b] → a.b;
+//  - & → ||, and + beside a "…" literal → ||;
+//  - SELECT TOP n … → SELECT … LIMIT n.
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -23,48 +30,27 @@ namespace System.Data.OleDb
 			}, IC);
 			sql = Regex.Replace(sql, @"\bdelete\s+\*\s+from\b", "delete from", IC);
 			sql = UpdateJoin(sql);
-			sql = IsNull(sql);
+			sql = Regex.Replace(sql, @"\bIsNull\s*\(([^()]*)\)", "($1 IS NULL)", IC);
 			sql = Regex.Replace(sql, @"\[(\w+)\.(\w+)\]", "$1.$2");
 			sql = Concat(sql);
 			Match top = Regex.Match(sql, @"^\s*select\s+top\s+(\d+)\s+", IC);
 			if (top.Success)
-				sql = "select " + sql.Substring(top.Length).TrimEnd(' ', '\t', '\r', '\n', ';') + " limit " + top.Groups[1].Value;
+				sql = "select " + sql.Substring(top.Length).TrimEnd(' ', '\t', '\r', '\n') + " limit " + top.Groups[1].Value;
 			return sql;
 		}
 
 		/// <summary>UPDATE a INNER JOIN b ON c SET a.x = b.y … WHERE w → UPDATE a SET x = b.y … FROM b WHERE c AND (w)</summary>
 		static string UpdateJoin(string sql)
 		{
-			Match m = Regex.Match(sql, @"^\s*update\s+(\w+)\s+inner\s+join\s+(\w+)\s+on\s+(.*?)\s+set\s+(.*?)(?:\s+where\s+(.*?))?[\s;]*$", IC);
+			Match m = Regex.Match(sql, @"^\s*update\s+(\w+)\s+inner\s+join\s+(\w+)\s+on\s+(.*?)\s+set\s+(.*?)\s+where\s+(.*?)[\s;]*$", IC);
 			if (!m.Success)
 				return sql;
 			string target = m.Groups[1].Value;
 			string set = Regex.Replace(m.Groups[4].Value, @"(^|,)\s*(?:\[?" + target + @"\]?\.)?(\[?\w+\]?)\s*=", "$1 $2 =", IC);
-			string where = m.Groups[3].Value;
-			if (m.Groups[5].Success)
-				where += " AND (" + m.Groups[5].Value + ")";
-			return "UPDATE " + target + " SET" + set + " FROM " + m.Groups[2].Value + " WHERE " + where;
+			return "UPDATE " + target + " SET" + set + " FROM " + m.Groups[2].Value + " WHERE " + m.Groups[3].Value + " AND (" + m.Groups[5].Value + ")";
 		}
 
-		/// <summary>IsNull(x) → (x IS NULL)</summary>
-		static string IsNull(string sql)
-		{
-			Match m;
-			while ((m = Regex.Match(sql, @"\bIsNull\s*\(", RegexOptions.IgnoreCase)).Success)
-			{
-				int depth = 1, i = m.Index + m.Length;
-				for (; depth > 0; i++)
-				{
-					if (sql[i] == '(') depth++;
-					else if (sql[i] == ')') depth--;
-				}
-				string arg = sql.Substring(m.Index + m.Length, i - 1 - m.Index - m.Length);
-				sql = sql.Substring(0, m.Index) + "(" + arg + " IS NULL)" + sql.Substring(i);
-			}
-			return sql;
-		}
-
-		/// <summary>&amp;, and + beside a string literal, become ||; literals and [names] pass as they are.</summary>
+		/// <summary>&amp;, and + beside a "…" literal, become ||; literals and [names] pass as they are.</summary>
 		static string Concat(string sql)
 		{
 			StringBuilder sb = new StringBuilder();
@@ -72,7 +58,7 @@ namespace System.Data.OleDb
 			for (int i = 0; i < sql.Length; i++)
 			{
 				char c = sql[i];
-				if (c == '\'' || c == '"' || c == '[')
+				if (c == '"' || c == '[')
 				{
 					char end = c == '[' ? ']' : c;
 					int j = i + 1;
@@ -103,7 +89,7 @@ namespace System.Data.OleDb
 		{
 			while (i < sql.Length && char.IsWhiteSpace(sql[i]))
 				i++;
-			return i < sql.Length && (sql[i] == '\'' || sql[i] == '"');
+			return i < sql.Length && sql[i] == '"';
 		}
 	}
 }

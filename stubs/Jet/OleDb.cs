@@ -133,7 +133,6 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		public string ParameterName { get; set; }
 		public object Value { get; set; }
 	}
 
@@ -143,7 +142,7 @@ namespace System.Data.OleDb
 
 		public OleDbParameter AddWithValue(string parameterName, object value)
 		{
-			OleDbParameter p = new OleDbParameter { ParameterName = parameterName, Value = value };
+			OleDbParameter p = new OleDbParameter { Value = value };
 			_list.Add(p);
 			return p;
 		}
@@ -154,7 +153,7 @@ namespace System.Data.OleDb
 		}
 	}
 
-	public class OleDbCommand : IDisposable
+	public class OleDbCommand
 	{
 		public OleDbCommand()
 		{
@@ -182,19 +181,10 @@ namespace System.Data.OleDb
 			return Run(c => c.ExecuteNonQuery());
 		}
 
-		public object ExecuteScalar()
-		{
-			return Run(c => c.ExecuteScalar());
-		}
-
-		public void Dispose()
-		{
-		}
-
 		/// <summary>
 		/// Runs the rewritten statement on the open connection (Fill opens a closed one for the
 		/// call, as DbDataAdapter does); a saved query called as a stored procedure is its view. Parameters bind by
-		/// name when the SQL names them, otherwise by position to the ? marks, as in OleDb.
+		/// position to the ? marks, as in OleDb.
 		/// </summary>
 		internal T Run<T>(Func<SqliteCommand, T> run, bool fill = false)
 		{
@@ -219,12 +209,7 @@ namespace System.Data.OleDb
 					using (SqliteCommand cmd = new SqliteCommand(sql, Connection.Sqlite))
 					{
 						foreach (OleDbParameter p in Parameters)
-						{
-							SqliteParameter sp = new SqliteParameter { Value = p.Value ?? DBNull.Value };
-							if (!string.IsNullOrEmpty(p.ParameterName) && sql.Contains(p.ParameterName))
-								sp.ParameterName = p.ParameterName;
-							cmd.Parameters.Add(sp);
-						}
+							cmd.Parameters.Add(new SqliteParameter { Value = p.Value ?? DBNull.Value });
 						return run(cmd);
 					}
 				}
@@ -242,20 +227,11 @@ namespace System.Data.OleDb
 		}
 	}
 
-	public class OleDbDataAdapter : IDisposable
+	public class OleDbDataAdapter
 	{
-		public OleDbDataAdapter()
-		{
-		}
-
 		public OleDbDataAdapter(OleDbCommand selectCommand)
 		{
 			SelectCommand = selectCommand;
-		}
-
-		public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
-		{
-			SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
 		}
 
 		public OleDbCommand SelectCommand { get; set; }
@@ -273,10 +249,6 @@ namespace System.Data.OleDb
 		public int Fill(DataTable dataTable)
 		{
 			return SelectCommand.Run(c => new SqliteDataAdapter(c).Fill(dataTable), true);
-		}
-
-		public void Dispose()
-		{
 		}
 	}
 }
