@@ -17,25 +17,19 @@ namespace SelteTec.Tests.Dist
 		private const string QUOTIFIER_KEY = @"SOFTWARE\ZENSARIA, Inc.\QUOTIFER\DATABASE";
 		private readonly string _dir = TestFiles.NewFolder();
 		private readonly string _fabProd;
-		private readonly string _fabSaved;
 
 		public DistMgrTests()
 		{
 			// Loading the configuration resolves CYVEVIA_FAB's production under [ProgramData].
 			new CYVEVIADistMgr();
 			_fabProd = Path.Combine(CYVEVIADistMgr.ROOT_FOLDER, "CYVEVIAFab.mdb");
-			_fabSaved = Path.Combine(_dir, "saved.mdb");
 			Directory.CreateDirectory(CYVEVIADistMgr.ROOT_FOLDER);
-			if (File.Exists(_fabProd))
-				File.Move(_fabProd, _fabSaved);
+			File.Delete(_fabProd);
 		}
 
 		public void Dispose()
 		{
-			if (File.Exists(_fabProd))
-				File.Delete(_fabProd);
-			if (File.Exists(_fabSaved))
-				File.Move(_fabSaved, _fabProd);
+			File.Delete(_fabProd);
 		}
 
 		private CYVEVIADistMgr Manager()

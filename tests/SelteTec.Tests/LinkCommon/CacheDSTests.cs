@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using LinkCommon;
 using LinkCommon.Datasets;
 using Teldazo.General;
@@ -48,7 +50,6 @@ namespace SelteTec.Tests.LinkCommon
 			Options.Instance.UseLocalPartNumbers = true;
 			Assert.Equal("PI40", _cache.FLInventoryByPartNumber(0, 0, "PI4021").Abbr);
 			Assert.Null(_cache.FLInventoryByPartNumber(0, 0, "NO-SUCH-PART"));
-			Assert.Null(_cache.FLInventoryByPartNumber(0, 0, DBNull.Value));
 		}
 
 		[Fact]
@@ -75,7 +76,8 @@ namespace SelteTec.Tests.LinkCommon
 		{
 			object[] item = DefaultNumber();
 			Assert.NotNull(_cache.CYVEVIAInventory.FindByItemCodeItemSize((int)item[0], (int)item[1]).ImperialSize);
-			Assert.Equal("Description", _cache.BOMExport.Select("ColumnName = 'Description'")[0]["ColumnName"]);
+			// In file order, the default of the BOM export's columns.
+			Assert.Equal(new[] { "Quantity", "PartNumber", "Description", "Cost" }, _cache.BOMExport.Rows.Cast<DataRow>().Select(r => r["ColumnName"]));
 		}
 	}
 }

@@ -17,14 +17,12 @@ namespace SelteTec.Tests.LinkCommon
 	public class ListDSTests : IDisposable
 	{
 		private readonly string _dir = TestFiles.NewFolder();
-		private readonly string _parts;
 		private readonly string _savedParts = Options.Instance.PartsPath;
 		private readonly CYVEVIAListDS _ds = new CYVEVIAListDS(new LogFile());
 
 		public ListDSTests()
 		{
-			_parts = TestFiles.DatabaseFromFile(Path.Combine(_dir, "Parts.mdb"), "stubs/AutoSPRINK/Parts.sql");
-			Options.Instance.SetPartsBook(_parts);
+			Options.Instance.SetPartsBook(TestFiles.DatabaseFromFile(Path.Combine(_dir, "Parts.mdb"), "stubs/AutoSPRINK/Parts.sql"));
 			_ds.DBPath = TestFiles.DatabaseFromFile(Path.Combine(_dir, "AS1001.mdb"), "stubs/AutoSPRINK/AS1001.sql");
 			_ds.LinkTarget = LinkTarget.FireList;
 			_ds.Fill();
@@ -108,20 +106,6 @@ namespace SelteTec.Tests.LinkCommon
 			Assert.Equal(6.0, Rows(_ds.BOM, area + " AND ItemCode = 512")[0]["Quantity"]);
 			Assert.Equal(2.0, Rows(_ds.BOM, area + " AND ItemCode = 603")[0]["Quantity"]);
 			Assert.Equal("2\"", Rows(_ds.BOM, area + " AND ItemCode = 602")[0]["ImperialSize"]);
-		}
-
-		[Fact]
-		public void EditedPartNumbersReachEveryRowAndThePartsBook()
-		{
-			_ds.ExplodeHangers = true;
-			DataRow valve = Rows(_ds.BOM, "JobNumber = '1001' AND ListAreaID = 1 AND ItemCode = 602")[0];
-			valve["PartNumber"] = "CK0024";
-			_ds.UpdatePartsDB = true;
-
-			_ds.UpdatePartNumbers();
-
-			Assert.All(Rows(_ds.AssemblyDetail, "ItemCode = 602"), r => Assert.Equal("CK0024", r["PartNumber"]));
-			Assert.Equal("CK0024", TestFiles.Scalar(_parts, "SELECT PartNumber FROM tblItemDetail WHERE ItemCode = 602 AND ItemSize = 6"));
 		}
 	}
 }

@@ -7,14 +7,13 @@ using Xunit;
 namespace SelteTec.Tests.LinkCommon
 {
 	/// <summary>
-	/// Options.xml in the shared data folder (under Mono /usr/share/SelteTec); a saved file is put
-	/// back afterwards.
+	/// Options.xml in the shared data folder (under Mono /usr/share/SelteTec), which the
+	/// ProgramData collection puts back as it was.
 	/// </summary>
 	[Collection("ProgramData")]
-	public class OptionsTests : IDisposable
+	public class OptionsTests
 	{
 		private readonly string _path = Path.Combine(Options.DefaultDataFolder, "Options.xml");
-		private readonly string _saved = Path.Combine(TestFiles.NewFolder(), "Options.xml");
 
 		private class Loader : Options
 		{
@@ -24,22 +23,10 @@ namespace SelteTec.Tests.LinkCommon
 			}
 		}
 
-		public OptionsTests()
-		{
-			if (File.Exists(_path))
-				File.Move(_path, _saved);
-		}
-
-		public void Dispose()
-		{
-			File.Delete(_path);
-			if (File.Exists(_saved))
-				File.Move(_saved, _path);
-		}
-
 		[Fact]
 		public void FirstLoadWritesTheDefaultsAndSavedOptionsLoadBack()
 		{
+			File.Delete(_path);
 			Options options = Loader.Load();
 			Assert.True(File.Exists(_path));
 			Assert.Equal("PI4021", Loader.Load().FireListDefaultPipe);

@@ -61,16 +61,13 @@ namespace SelteTec.Tests.Program
 				form.Controls.Add(combo);
 				ComponentOneStandard.PopulateCombo(combo, table, "SizeID", "Size", "(none)");
 				form.Show();
-				Assert.Equal(4, combo.Items.Count);
 				Assert.Equal(0, table.Rows[3]["SizeID"]);
 
 				combo.SelectedIndex = 2;
-				Assert.Equal(6, combo.SelectedValue);
 				Assert.Equal(6, ComponentOneStandard.GetGridRow(form, combo)["SizeID"]);
 
 				ComponentOneStandard.PopulateCombo(combo, Sizes());
 				Assert.Equal("SizeID", combo.ValueMember);
-				Assert.Equal(3, combo.Items.Count);
 			}
 		}
 

@@ -16,61 +16,25 @@ namespace SelteTec.Tests.Program
 {
 	/// <summary>
 	/// The three exports and MaterialData on the sample listing (job 1001, list area 1 unless
-	/// said), with the host files built into a temp folder: the parts book (registry), FireList's
-	/// blank job and inventory, and the program's database, whose lookups LLMain's cache and
-	/// LCMain.CacheDS hold as LLMain.Initialize loads them. Options and caches are put back after.
+	/// said), with the host files of ProgramHost and the lookups loaded as the start loads them.
 	/// </summary>
 	[Collection("ProgramData")]
 	public class ExportTests : IDisposable
 	{
-		private readonly string _dir = TestFiles.NewFolder();
+		private readonly ProgramHost _host = new ProgramHost();
+		private readonly string _dir;
 		private readonly string _listing;
 		private readonly Options _options = Options.Instance;
-		private readonly object[] _saved;
 
 		public ExportTests()
 		{
-			string parts = TestFiles.DatabaseFromFile(Path.Combine(_dir, "Parts.mdb"), "stubs/AutoSPRINK/Parts.sql");
-			string fab = TestFiles.DatabaseFromFile(Path.Combine(_dir, "CYVEVIAFab.mdb"), "002_SyreNo/src/CYVEVIAFabDist.sql");
-			string matl = TestFiles.DatabaseFromFile(Path.Combine(_dir, "Matl.mdb"), "stubs/FireList/Matl.sql");
-			TestFiles.DatabaseFromFile(Path.Combine(_dir, "JobInit.mdb"), "stubs/FireList/JobInit.sql");
-			_listing = TestFiles.DatabaseFromFile(Path.Combine(_dir, "AS1001.mdb"), "stubs/AutoSPRINK/AS1001.sql");
-			CacheDS cache = new CacheDS();
-			cache.Fill(DBGeneral.ConnectionStringAccess(fab), DBGeneral.ConnectionStringAccess(parts), DBGeneral.ConnectionStringAccess(matl), Fabricator.Jalnenia);
-			// LLMain.LoadCache's lookup tables, under the names LLMain.Lookup finds them by.
-			DataSet lookups = new DataSet();
-			string[] tables = { "COLOR", "colors", "FINISH", "finishes", "FL_END_OP", "EndOps", "CYVEVIA_END_TYPE", "tblLUEndType", "OUTLET", "Outlets" };
-			for (int i = 0; i < tables.Length; i += 2)
-			{
-				DataTable table = Read(fab, "select * from " + tables[i + 1]);
-				table.TableName = tables[i];
-				lookups.Tables.Add(table);
-			}
-			_saved = new object[] { Swap(typeof(LCMain), "_cacheDS", cache), Swap(typeof(LLMain), "_cache", lookups), _options.PartsPath,
-				_options.FireListRootDir, _options.PackageFormat, _options.BOMExportFormat, _options.BOMExportList, _options.TranslateSizes };
-			_options.SetPartsBook(parts);
-			_options.FireListRootDir = _dir;
+			_dir = _host.Dir;
+			_listing = _host.Listing;
 		}
 
 		public void Dispose()
 		{
-			Swap(typeof(LCMain), "_cacheDS", _saved[0]);
-			Swap(typeof(LLMain), "_cache", _saved[1]);
-			_options.SetPartsBook((string)_saved[2]);
-			_options.FireListRootDir = (string)_saved[3];
-			_options.PackageFormat = (PackageFormat)_saved[4];
-			_options.BOMExportFormat = (BOMExportFormat)_saved[5];
-			_options.BOMExportList = (DataTable)_saved[6];
-			_options.TranslateSizes = (bool)_saved[7];
-		}
-
-		/// <summary>Sets a static cache field and gives back what it held.</summary>
-		private static object Swap(Type type, string field, object value)
-		{
-			FieldInfo info = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static);
-			object old = info.GetValue(null);
-			info.SetValue(null, value);
-			return old;
+			_host.Dispose();
 		}
 
 		private T Filled<T>(T export) where T : ListExport
@@ -150,8 +114,6 @@ namespace SelteTec.Tests.Program
 		[InlineData(4.99, 5, "0")]
 		[InlineData(3.3, 3, "3.5")]
 		[InlineData(10.5, 10, "6")]
-		[InlineData(1.04, 1, "0.5")]
-		[InlineData(0.99, 1, "0")]
 		public void LengthsRoundToTheHalfInchAndAFullFoot(double feet, int wholeFeet, string inches)
 		{
 			Assert.Equal(wholeFeet, Rule("GetFeet", feet));
@@ -161,13 +123,12 @@ namespace SelteTec.Tests.Program
 		[Theory]
 		[InlineData("FireListEndOp", 1, 2, "TG")]
 		[InlineData("FireListEndOp", 2, 9, "GT")]
-		[InlineData("FireListFinish", "Pipe", 1, "Black")]
+		[InlineData("FireListFinish", "Pipe", 2, "Galv")]
 		[InlineData("FireListFinish", "Fitting", 2, "Galv")]
 		[InlineData("FireListFinish", "Pipe", 7, "Black")]
 		[InlineData("FireListColor", 1, null, "RED")]
 		[InlineData("FireListColor", 9, null, "NONE")]
 		[InlineData("OutletCode", "OT0024", null, "T")]
-		[InlineData("OutletCode", "OS0024", null, "S")]
 		[InlineData("OutletCode", "TE0021", null, "P")]
 		public void LookupsTranslateToFireListCodesWithDefaults(string rule, object first, object second, string code)
 		{

@@ -15,7 +15,8 @@ namespace SelteTec.Tests.Program
 	/// <summary>
 	/// The screens as the tray and the export dialog open them, on the sample listing (job 1001,
 	/// list area 1: a part missing from the parts book and a 1" pipe without a part number): J4
-	/// options, J8 review, J9 missing parts and the alerts, J11 parts book, J14 refresh.
+	/// options, J5/J7 the dialog naming the target after the chosen job, J8 review, J9 missing parts
+	/// and the alerts, J10 BOM export format, J11 parts book, J14 refresh.
 	/// </summary>
 	[Collection("ProgramData")]
 	public class ScreenTests : IDisposable
@@ -36,54 +37,102 @@ namespace SelteTec.Tests.Program
 		public void OptionsShowTheSavedValuesAndOkWritesThem()
 		{
 			Options options = Options.Instance;
-			string path = Path.Combine(Options.DefaultDataFolder, "Options.xml");
-			string aside = Path.Combine(_host.Dir, "Options.xml");
-			object[] saved = { options.ShopCustomerCode, options.TransferMethod, options.UseLocalPartNumbers };
-			if (File.Exists(path))
-				File.Move(path, aside);
-			try
+			options.ShopCustomerCode = "C42";
+			options.TransferMethod = TransferMethod.FTP;
+			options.UseLocalPartNumbers = true;
+			using (frmOptions form = new frmOptions())
 			{
-				options.ShopCustomerCode = "C42";
-				options.TransferMethod = TransferMethod.FTP;
-				options.UseLocalPartNumbers = true;
-				using (frmOptions form = new frmOptions())
-				{
-					form.Show();
-					TextBox code = Field<TextBox>(form, "txtShopCustomerCode");
-					Assert.Equal("C42", code.Text);
-					Assert.Equal(_host.Parts, Field<TextBox>(form, "txtParts").Text);
-					Assert.True(Field<RadioButton>(form, "rbVR8").Checked);
-					Assert.Equal(options.CurrentFabricator, Field<ComboBox>(form, "cboFabricator").SelectedValue);
+				form.Show();
+				TextBox code = Field<TextBox>(form, "txtShopCustomerCode");
+				Assert.Equal("C42", code.Text);
+				Assert.Equal(_host.Parts, Field<TextBox>(form, "txtParts").Text);
+				Assert.True(Field<RadioButton>(form, "rbVR8").Checked);
+				Assert.Equal(options.CurrentFabricator, Field<ComboBox>(form, "cboFabricator").SelectedValue);
 
-					Field<TabControl>(form, "tabMain").SelectedTab = Field<TabPage>(form, "tabCYVEVIA");
-					Assert.True(Field<Panel>(form, "pnlTransferFTP").Visible);
-					Assert.False(Field<Panel>(form, "pnlTransferFile").Visible);
-					Field<RadioButton>(form, "rbMQ").Checked = true;
-					Assert.True(Field<Panel>(form, "pnlMQ").Visible);
-					Assert.False(Field<Panel>(form, "pnlTransferFTP").Visible);
+				Field<TabControl>(form, "tabMain").SelectedTab = Field<TabPage>(form, "tabCYVEVIA");
+				Assert.True(Field<Panel>(form, "pnlTransferFTP").Visible);
+				Assert.False(Field<Panel>(form, "pnlTransferFile").Visible);
+				Field<RadioButton>(form, "rbMQ").Checked = true;
+				Assert.True(Field<Panel>(form, "pnlMQ").Visible);
+				Assert.False(Field<Panel>(form, "pnlTransferFTP").Visible);
 
-					// Local part numbers off: nothing to initialize.
-					Field<CheckBox>(form, "chkFireListPart").Checked = false;
-					Assert.False(options.UseLocalPartNumbers);
-					Assert.False(Field<Button>(form, "cmdInitializeFLPN").Enabled);
+				// Local part numbers off: nothing to initialize.
+				Field<CheckBox>(form, "chkFireListPart").Checked = false;
+				Assert.False(options.UseLocalPartNumbers);
+				Assert.False(Field<Button>(form, "cmdInitializeFLPN").Enabled);
 
-					code.Text = "C43";
-					code.DataBindings[0].WriteValue();
-					Call(form, "cmdOk_Click", null, EventArgs.Empty);
-				}
-				string xml = File.ReadAllText(path);
-				Assert.Contains("<ShopCustomerCode>C43</ShopCustomerCode>", xml);
-				Assert.Contains("<TransferMethod>Queue</TransferMethod>", xml);
-				Assert.Contains("<UseLocalPartNumbers>false</UseLocalPartNumbers>", xml);
+				code.Text = "C43";
+				code.DataBindings[0].WriteValue();
+				Call(form, "cmdOk_Click", null, EventArgs.Empty);
 			}
-			finally
+			string xml = OptionsXml();
+			Assert.Contains("<ShopCustomerCode>C43</ShopCustomerCode>", xml);
+			Assert.Contains("<TransferMethod>Queue</TransferMethod>", xml);
+			Assert.Contains("<UseLocalPartNumbers>false</UseLocalPartNumbers>", xml);
+		}
+
+		private static string OptionsXml()
+		{
+			return File.ReadAllText(Path.Combine(Options.DefaultDataFolder, "Options.xml"));
+		}
+
+		/// <summary>Shows the export dialog of the sample listing and chooses the job.</summary>
+		private frmExportList ExportDialog(LinkTarget target, string jobName)
+		{
+			LLMain.Watcher.SourceFilePath = _host.Listing;
+			frmExportList dialog = new frmExportList(target);
+			dialog.Show();
+			Assert.True(Pump(() => Field<TextBox>(dialog, "txtJobName").Text == "Main Street Office"));
+			ComboBox job = Field<ComboBox>(dialog, "cboJob");
+			job.SelectedIndex = job.FindStringExact(jobName);
+			return dialog;
+		}
+
+		/// <summary>Export, with the message boxes it shows closed.</summary>
+		private static void Export(frmExportList dialog)
+		{
+			Dialog<Form>(() => Call(dialog, "cmdExport_Click", null, EventArgs.Empty), f => { });
+		}
+
+		[Fact]
+		public void TheJobFileFollowsTheChosenJob()
+		{
+			using (frmExportList dialog = ExportDialog(LinkTarget.FireList, "Warehouse Annex"))
 			{
-				options.ShopCustomerCode = (string)saved[0];
-				options.TransferMethod = (TransferMethod)saved[1];
-				options.UseLocalPartNumbers = (bool)saved[2];
-				File.Delete(path);
-				if (File.Exists(aside))
-					File.Move(aside, path);
+				TextBox file = Field<TextBox>(dialog, "txtFile");
+				Assert.Equal(Path.Combine(_host.Dir, "1002.JOB"), file.Text);
+				Export(dialog);
+				Assert.Equal("Warehouse Annex", TestFiles.Scalar(file.Text, "select Project_Name from JobHeader"));
+
+				Field<ComboBox>(dialog, "cboJob").SelectedIndex = 0;
+				Assert.Equal(Path.Combine(_host.Dir, "1001.JOB"), file.Text);
+				dialog.Close();
+			}
+		}
+
+		[Fact]
+		public void TheBOMFormatScreenSetsTheFileTypeAndTheColumnsOfTheExport()
+		{
+			Options.Instance.BOMExportList = null;
+			using (frmExportList dialog = ExportDialog(LinkTarget.BOMExport, "Warehouse Annex"))
+			{
+				Dialog<frmBOMExportFormat>(() => Call(dialog, "cmdBOMExportFormat_Click", null, EventArgs.Empty), f =>
+				{
+					ListBox chosen = Field<ListBox>(f, "lstChosen");
+					chosen.SelectedItem = "Cost";
+					Call(f, "cmdRemove_Click", null, EventArgs.Empty);
+					chosen.SelectedItem = "Description";
+					Call(f, "cmdUp_Click", null, EventArgs.Empty);
+					Field<ComboBox>(f, "cboFormat").SelectedItem = BOMExportFormat.TAB;
+					Call(f, "cmdOK_Click", null, EventArgs.Empty);
+				});
+				Assert.Contains("<BOMExportFormat>TAB</BOMExportFormat>", OptionsXml());
+				string file = Field<TextBox>(dialog, "txtFile").Text;
+				Assert.Matches(@"/1002_\d\d_\d\d\.TAB$", file);
+
+				Export(dialog);
+				Assert.Equal("Quantity\tDescription\tPartNumber", File.ReadLines(file).First());
+				dialog.Close();
 			}
 		}
 
@@ -131,11 +180,8 @@ namespace SelteTec.Tests.Program
 		[Fact]
 		public void TheAlertOpensTheMissingPartsAndRefreshKeepsTheListAreaOfTheReloadedListing()
 		{
-			LLMain.Watcher.SourceFilePath = _host.Listing;
-			using (frmExportList dialog = new frmExportList(LinkTarget.FireList))
+			using (frmExportList dialog = ExportDialog(LinkTarget.FireList, "Main Street Office"))
 			{
-				dialog.Show();
-				Assert.True(Pump(() => Field<TextBox>(dialog, "txtJobName").Text == "Main Street Office"));
 				ComboBox listArea = Field<ComboBox>(dialog, "cboListArea");
 				Panel alert = Field<Panel>(dialog, "pnlAlert");
 				Assert.Equal("Level 1", listArea.Text);

@@ -12,57 +12,32 @@ namespace SelteTec.Tests.Program
 	/// <summary>
 	/// J1 and J15: the start as Program.Main makes it (LinkApplication → LLMain.Initialize → tray)
 	/// and Exit from the tray. The distribution works in the shared data folder (under Mono
-	/// /usr/share/SelteTec); its files there are moved aside and put back.
+	/// /usr/share/SelteTec), which starts here without the program's database.
 	/// </summary>
 	[Collection("ProgramData")]
 	public class StartTests : IDisposable
 	{
 		private readonly ProgramHost _host = new ProgramHost();
 		private readonly string _root;
-		private readonly string _aside = TestFiles.NewFolder();
-		private readonly string[] _files = { "CYVEVIAFab.mdb", "CYVEVIAFabDist.mdb" };
 		private readonly Options _options = Options.Instance;
-		private readonly object[] _saved;
+		private readonly object _savedCache;
 
 		public StartTests()
 		{
 			new CYVEVIADistMgr();
 			_root = CYVEVIADistMgr.ROOT_FOLDER;
 			Directory.CreateDirectory(_root);
-			foreach (string file in _files)
-			{
-				if (File.Exists(Path.Combine(_root, file)))
-					File.Move(Path.Combine(_root, file), Path.Combine(_aside, file));
-			}
+			File.Delete(Path.Combine(_root, "CYVEVIAFab.mdb"));
 			TestFiles.DatabaseFromFile(Path.Combine(_root, "CYVEVIAFabDist.mdb"), "002_SyreNo/src/CYVEVIAFabDist.sql");
-			_saved = new object[] { _options.CheckForUpdates, _options.FirstTime, _options.LastFireListVersion,
-				Field<LinkTarget>(_options, "_supportedTargets"), Swap(typeof(LLMain), "_cache", null) };
+			_savedCache = Swap(typeof(LLMain), "_cache", null);
 			_options.CheckForUpdates = false;
-			_options.FirstTime = false;
-			_options.LastFireListVersion = "1.0.0.1";
 			_options.FireListCYVEVIAPath = Path.Combine(_root, "CYVEVIAFab.mdb");
-			SupportedTargets(LinkTarget.ListingTransfer | LinkTarget.FireList);
 		}
 
 		public void Dispose()
 		{
-			_options.CheckForUpdates = (bool)_saved[0];
-			_options.FirstTime = (bool)_saved[1];
-			_options.LastFireListVersion = (string)_saved[2];
-			SupportedTargets((LinkTarget)_saved[3]);
-			Swap(typeof(LLMain), "_cache", _saved[4]);
-			foreach (string file in _files)
-			{
-				File.Delete(Path.Combine(_root, file));
-				if (File.Exists(Path.Combine(_aside, file)))
-					File.Move(Path.Combine(_aside, file), Path.Combine(_root, file));
-			}
+			Swap(typeof(LLMain), "_cache", _savedCache);
 			_host.Dispose();
-		}
-
-		private void SupportedTargets(LinkTarget targets)
-		{
-			typeof(Options).GetField("_supportedTargets", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(_options, targets);
 		}
 
 		[Fact]

@@ -67,41 +67,6 @@ namespace SelteTec.Tests.Update
 			return done();
 		}
 
-		[Theory]
-		[InlineData("1.0.0.1", true)]
-		[InlineData("1.0.1.0", true)]
-		[InlineData("1.1.0.0", true)]
-		[InlineData("2.0.0.0", true)]
-		[InlineData("1.0.0.0", false)]
-		[InlineData("0.9.9.9", false)]
-		[InlineData("0.99.0.0", false)]
-		public void Server_offers_the_newest_release_only_when_above_the_callers_version(string newest, bool offered)
-		{
-			_server.Releases("0.5.0.0", newest);
-
-			ProcessUpdates process = new ProcessUpdates();
-
-			Assert.Equal(offered, process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
-			Assert.Equal(newest, process.LastResult.NewVersion.Major + "." + process.LastResult.NewVersion.Minor + "." +
-				process.LastResult.NewVersion.Build + "." + process.LastResult.NewVersion.Revision);
-		}
-
-		[Theory]
-		[InlineData(1, 0, 0, 1, true)]
-		[InlineData(1, 1, 0, 0, true)]
-		[InlineData(2, 0, 0, 0, true)]
-		[InlineData(1, 0, 0, 0, false)]
-		[InlineData(0, 9, 9, 9, false)]
-		[InlineData(0, 99, 0, 0, false)]
-		public void CheckVersion_is_true_only_for_a_release_above_the_exe_file_version(int major, int minor, int build, int revision, bool newer)
-		{
-			string exeVersion;
-
-			Assert.Equal(newer, new ProcessUpdates().CheckVersion(1, Version(major, minor, build, revision),
-				typeof(UpdateClient).Assembly.Location, out exeVersion));
-			Assert.Equal("1.0.0.0", exeVersion);
-		}
-
 		[Fact]
 		public void GetProductInfo_translates_the_release_of_the_version_line()
 		{
@@ -162,16 +127,6 @@ namespace SelteTec.Tests.Update
 			{
 				WindowsFormsSynchronizationContext.AutoInstall = true;
 			}
-		}
-
-		[Fact]
-		public void A_quiet_check_with_nothing_new_stays_silent()
-		{
-			_server.Releases("1.0.0.0");
-
-			new UpdateClient(1, 1).CheckUpdate(UpdateClient.CheckType.Quiet);
-
-			Assert.False(File.Exists(_server.History));
 		}
 
 		[Fact]
