@@ -11,6 +11,7 @@ using LinkCommon.Datasets;
 using Teldazo.Access;
 using Teldazo.General;
 using Xunit;
+using static SelteTec.Tests.Program.ProgramHost;
 
 namespace SelteTec.Tests.Program
 {
@@ -35,12 +36,6 @@ namespace SelteTec.Tests.Program
 		public void Dispose()
 		{
 			_host.Dispose();
-		}
-
-		private T Filled<T>(T export) where T : ListExport
-		{
-			export.CurrentCYVEVIAListDS.Fill();
-			return export;
 		}
 
 		private static DataTable Read(string path, string sql)

@@ -73,6 +73,13 @@ namespace SelteTec.Tests.Program
 			_options.SetPartsBook(_savedParts);
 		}
 
+		/// <summary>The export with its listing loaded, as the export dialog loads it.</summary>
+		public static T Filled<T>(T export) where T : ListExport
+		{
+			export.CurrentCYVEVIAListDS.Fill();
+			return export;
+		}
+
 		/// <summary>Sets a static field and gives back what it held.</summary>
 		public static object Swap(Type type, string field, object value)
 		{

@@ -139,8 +139,7 @@ namespace SelteTec.Tests.Program
 		[Fact]
 		public void ReviewTakesADroppedPartNumberOpensThePartAndWritesItOnClose()
 		{
-			FireListExport export = new FireListExport(_host.Listing);
-			export.CurrentCYVEVIAListDS.Fill();
+			FireListExport export = Filled(new FireListExport(_host.Listing));
 			using (frmBOM review = new frmBOM(export, "1001", 1))
 			{
 				review.Show();

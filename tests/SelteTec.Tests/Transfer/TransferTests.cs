@@ -82,8 +82,7 @@ namespace SelteTec.Tests.Transfer
 
 		private TransferFileExport Transfer(TransferMethod method)
 		{
-			TransferFileExport export = new TransferFileExport(_host.Listing);
-			export.CurrentCYVEVIAListDS.Fill();
+			TransferFileExport export = ProgramHost.Filled(new TransferFileExport(_host.Listing));
 			export.TransferMethod = method;
 			export.TargetFile = "1001_10_00.mtf";
 			export.Export("1001", 2, false);
@@ -133,8 +132,7 @@ namespace SelteTec.Tests.Transfer
 			string outbox = Path.Combine(_host.Dir, "outbox");
 			Environment.SetEnvironmentVariable("MAPI_OUTBOX", outbox);
 			_options.FabEmail = "orders@fabricator.example";
-			BOMExport export = new BOMExport(_host.Listing);
-			export.CurrentCYVEVIAListDS.Fill();
+			BOMExport export = ProgramHost.Filled(new BOMExport(_host.Listing));
 			export.TargetFilePath = Path.Combine(_host.Dir, "1001_10_00.CSV");
 			export.Package = ListExport.PackageSettings.PackageAndSend;
 
