@@ -61,6 +61,7 @@ namespace UpdateServiceClient
             {
                 frmInfo infoForm = new frmInfo(result);
                 infoForm.ShowDialog();
+                infoForm.Dispose();
             }
 
             return TranslateResult(result);
@@ -97,7 +98,7 @@ namespace UpdateServiceClient
                 if (_lastResult == null)
                     throw new ApplicationException("No update information is available.");
 
-                return _lastResult.DownloadPath.ToLower().IndexOf("http://") >= 0;
+                return _lastResult.DownloadPath.ToLower().IndexOf("http://") >= 0 || _lastResult.DownloadPath.ToLower().IndexOf("https://") >= 0;
             }
         }
 
@@ -112,13 +113,16 @@ namespace UpdateServiceClient
             if (File.Exists(_localFile))
                 File.Delete(_localFile);
 
+            // A download is recorded when it completes
             if (RemoteSource)
                 DownloadUpdate();
             else
+            {
                 CopyUpdate();
 
-            // Add a record of this download
-            AddUpdateHistory();
+                // Add a record of this download
+                AddUpdateHistory();
+            }
         }
 
         private void DownloadUpdate()
@@ -148,6 +152,7 @@ namespace UpdateServiceClient
             if (e.Cancelled || e.Error != null)
                 return;
 
+            AddUpdateHistory();
             Process.Start(_localFile);
         }
 

@@ -81,6 +81,13 @@ public class UpdateHost : MarshalByRefObject
 			for (int read = 0; read < body.Length; )
 				read += stream.Read(body, read, body.Length - read);
 
+			// A tunnel for https (CONNECT) is not served: this server speaks plain http only.
+			if (request[0] == "CONNECT")
+			{
+				Write(stream, "HTTP/1.1 501 Not Implemented\r\nContent-Length: 0\r\n\r\n");
+				return;
+			}
+
 			// A proxy request names the whole address; ASP.NET wants the path.
 			string url = request[1];
 			if (url.StartsWith("http://"))

@@ -117,11 +117,19 @@ namespace SelteTec.Tests.Update
 
 				process.GetUpdate();
 
-				Assert.Contains("\t10\t", File.ReadAllText(_server.History));
 				Assert.True(WaitFor(() => _server.InstallerRuns() > runs));
+				Assert.Contains("\t10\t", File.ReadAllText(_server.History));
 				Assert.True(completed);
 				Assert.True(progress > 0);
 				Assert.Equal(File.ReadAllBytes(_server.Installer), File.ReadAllBytes(Path.Combine(Path.GetTempPath(), Path.GetFileName(_server.Installer))));
+
+				// An https address is downloaded too; nothing serves https here, so it ends in an error.
+				_server.DownloadPath = "https" + _server.InstallerUrl.Substring(4);
+				_server.Releases("1.1.0.0");
+				Assert.True(process.HasUpdate(1, 1, Version(1, 0, 0, 0)));
+				completed = false;
+				process.GetUpdate();
+				Assert.True(WaitFor(() => completed));
 			}
 			finally
 			{
