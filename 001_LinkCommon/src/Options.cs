@@ -610,12 +610,16 @@ namespace LinkCommon
 					RegistryKey param = program.CreateSubKey(@"Sprinkler");
 					localPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "AutoSPRINK 5\\Parts.mdb");
 					param.SetValue("PartsPath", localPath);
+					param.Close();
+					program.Close();
 
 					errPoint = "before create VR7";
 					program = top.CreateSubKey(@"Database VR7");
 					param = program.CreateSubKey(@"Sprinkler");
 					localPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "AutoSPRINK 7\\Parts.mdb");
 					param.SetValue("PartsPath", localPath);
+					param.Close();
+					program.Close();
 
 					errPoint = "before create VR8";
 					program = top.CreateSubKey(@"Database VR8");
