@@ -388,8 +388,7 @@ namespace SyreNo
 
         #region LV Master functions
         /// <summary>
-        /// Errors here are swallowed, so the result still reads Updated after a failure; only the
-        /// log file shows it.
+        /// Errors are logged and rethrown, so the caller sets the result to Error.
         /// </summary>
         private void UpdateLVMaster()
         {
@@ -408,14 +407,15 @@ namespace SyreNo
                 FinishLVMaster();
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                WriteLog(ex.Message, true);
+                throw;
             }
             finally
             {
                 CloseLogFile();
- 
+                CloseDB();
             }
         }
 
@@ -846,23 +846,26 @@ namespace SyreNo
 
             connTemp.Open(connstr, "", "", 0);
 
-            catProds.ActiveConnection = connTemp;
+            try
+            {
+                catProds.ActiveConnection = connTemp;
 
-            // build linked tables
-            LinkTable("tblItem", catProds);
-            EnsureLinkedTableAvailable("tblItemImport");
+                // build linked tables
+                LinkTable("tblItem", catProds);
+                EnsureLinkedTableAvailable("tblItemImport");
 
-            LinkTable("tblItemDetail", catProds);
-            EnsureLinkedTableAvailable("tblItemDetailImport");
-
-
-
-            // delete link to temp database
-            catProds = null;
-            // The ADODB connection is closed before the updates so the link definitions are
-            // written and only the OleDb connection holds the file.
-            connTemp.Close();
-            connTemp = null;
+                LinkTable("tblItemDetail", catProds);
+                EnsureLinkedTableAvailable("tblItemDetailImport");
+            }
+            finally
+            {
+                // delete link to temp database
+                catProds = null;
+                // The ADODB connection is closed before the updates, and on a failed link, so the
+                // link definitions are written and only the OleDb connection holds the file.
+                connTemp.Close();
+                connTemp = null;
+            }
 
             // update the items tbl
 
@@ -1280,7 +1283,7 @@ namespace SyreNo
                         }
                         else
                         {
-                            _currentProdPath = Path.Combine(CYVEVIADistMgr.ROOT_FOLDER, _prodDatabase);
+                            _currentProdPath = Path.Combine(CYVEVIADistMgr.ROOT_FOLDER, _pointerPath, _prodDatabase);
                         }
                     }
                     _pointerSet = true;

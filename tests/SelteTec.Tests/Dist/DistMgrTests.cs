@@ -125,6 +125,13 @@ namespace SelteTec.Tests.Dist
 
 			Assert.Equal(19.0, TestFiles.Scalar(prod, "select sum(Rate) from tblRate"));
 			Assert.Equal("shipped", TestFiles.Scalar(prod, "select Note from tblNote"));
+
+			// A release without its table list fails, and says so, with production left as it was.
+			TestFiles.Execute(prod, "update tblVersion set ReleaseDate = '2020-01-01 00:00:00'");
+			TestFiles.Execute(Path.Combine(_dir, "qmDist.mdb"), "drop table tblTableList");
+			Assert.ThrowsAny<Exception>(() => mgr.VerifyDatabase(CYVEVIADistMgr.DistributionType.QUOTIFIER_MASTER, CYVEVIADistMgr.DistAction.Update));
+			Assert.Equal(CYVEVIADistMgr.DistResult.Error, mgr.Result);
+			Assert.Equal(19.0, TestFiles.Scalar(prod, "select sum(Rate) from tblRate"));
 		}
 
 		[Fact]
