@@ -43,7 +43,7 @@ namespace SelteTec
 
 			var dv = new System.Data.DataView(_cyveviaListDS.BOM);
 			// Apostrophes in the job number are doubled so the RowFilter string stays well formed.
-			dv.RowFilter = string.Format("JobNumber = '{0}' and ListAreaID = {1}", (_jobNumber ?? "").Replace("'", "''"), _listAreaID);
+			dv.RowFilter = string.Format("JobNumber = '{0}'", (_jobNumber ?? "").Replace("'", "''")) + ListAreaFilter;
 
 			// The file is written as UTF-8, and an existing file at TargetFilePath is overwritten.
 			var writer = new System.IO.StreamWriter(_targetFilePath, false, System.Text.Encoding.UTF8);

@@ -76,7 +76,7 @@ namespace SelteTec
 				// logged, and the export continues without them.
 				DataView BadItemsView = new DataView( _cyveviaListDS.BadItems );
 				BadItemsView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString();
+					"'" + ListAreaFilter;
 				foreach( DataRowView item in BadItemsView )
 				{
 					CYVEVIAListDS.BadItemsRow row = item.Row as CYVEVIAListDS.BadItemsRow;
@@ -248,11 +248,11 @@ namespace SelteTec
 					line.EndOp1 = line.EndOp[ 0 ].ToString();
 					line.EndOp2 = line.EndOp[ 1 ].ToString();
 					line.Label = piece.LineLabel.Replace( "#", "" ) + "-" + pieceName;
-					// Labels are limited to eight characters. The line-label suffix is removed
+					// Labels are limited to eight characters. The line-label prefix is removed
 					// first, and the result is then cut to eight and trimmed.
 					if( line.Label.Length > 8 )
 					{
-						line.Label = line.Label.Replace( "-" + piece.LineLabel, "" );
+						line.Label = line.Label.Replace( piece.LineLabel.Replace( "#", "" ) + "-", "" );
 						if( line.Label.Length > 8 )
 							line.Label = line.Label.Substring( 0, 8 ).Trim();
 					}
@@ -331,8 +331,8 @@ namespace SelteTec
 							{
 								// When the arrow does not point right, the pipe is read from the
 								// other end, so the angle is mirrored first. Example: 90 becomes
-								// 270, which gives position 4.
-								orien = ( ( 360 - outlet.OutletAngle ) * 4) / 360 + 1;
+								// 270, which gives position 4; 0 stays 0, position 1.
+								orien = ( ( ( 360 - outlet.OutletAngle ) % 360 ) * 4) / 360 + 1;
 								outlets.Orien = orien.ToString();
 							}
 							string outsize = fittingFirst.Size1;
@@ -363,7 +363,7 @@ namespace SelteTec
 			FireListDS.PipeGroupRow pipeGroup = _fireListDS.PipeGroup[ _fireListDS.PipeGroup.Count - 1 ];
 			DataView hangerView = new DataView( _cyveviaListDS.Hanger );
 			hangerView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString();
+					"'" + ListAreaFilter;
 			OnProgressUpdate( 80, "Processing Hangers..." );
 			string tmpATR = "";
 			foreach( DataRowView hanger in hangerView )
@@ -474,7 +474,7 @@ namespace SelteTec
 			FireListDS.PipeGroupRow pipeGroup = _fireListDS.PipeGroup[ _fireListDS.PipeGroup.Count - 1 ];
 			DataView assemblyView = new DataView( _cyveviaListDS.Assembly );
 			assemblyView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString();
+					"'" + ListAreaFilter;
 			OnProgressUpdate( 90, "Processing Assemblies..." );
 			foreach( DataRowView assembly in assemblyView )
 			{
@@ -536,7 +536,7 @@ namespace SelteTec
 			int sortOrder = 1;
 			DataView looseView = new DataView( _cyveviaListDS.Loose );
 			looseView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString();
+					"'" + ListAreaFilter;
 			OnProgressUpdate( 70, "Processing Loose Material..." );
 			foreach( DataRowView item in looseView )
 			{
@@ -578,7 +578,7 @@ namespace SelteTec
 			sortOrder = 1;
 			DataView plasticStickView = new DataView( _cyveviaListDS.PlasticStick );
 			plasticStickView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString();
+					"'" + ListAreaFilter;
 			// Sorting by code and size lets the two passes below count runs of equal keys. Each
 			// key must form a single run, or Dictionary.Add throws.
 			plasticStickView.Sort = "PipeCode, PipeSize";
@@ -661,7 +661,7 @@ namespace SelteTec
 			plasticStickView = null;
 			plasticStickView = new DataView( _cyveviaListDS.PlasticFitting );
 			plasticStickView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString();
+					"'" + ListAreaFilter;
 			// Plastic fittings and plastic outlets carry on the sort order of the plastic sticks,
 			// and each fitting counts as one.
 			plasticStickView.Sort = "PieceID";
@@ -704,7 +704,7 @@ namespace SelteTec
 			plasticStickView = null;
 			plasticStickView = new DataView( _cyveviaListDS.Outlet );
 			plasticStickView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
-					"' and ListAreaID=" + _listAreaID.ToString() +
+					"'" + ListAreaFilter +
 					" and FittingCategoryID=14 and FittingSubCategoryID=2";
 			foreach( DataRowView item in plasticStickView )
 			{

@@ -267,11 +267,9 @@ namespace SelteTec
                 string cmd = "select top 1 * from tblVersion order by ReleaseDate desc";
                 DataSet dsVersion = AccessHelper.ExecuteDataset(conn, CommandType.Text, cmd);
                 string fireListVersion = dsVersion.Tables[0].Rows[0]["Version"].ToString();
-                string[] vers = fireListVersion.Split('.');
-                string[] lastVers = LinkCommon.Options.Instance.LastFireListVersion.Split('.');
 
 
-                if (Convert.ToInt32(vers[3]) > Convert.ToInt32(lastVers[3]))
+                if (new Version(fireListVersion) > new Version(LinkCommon.Options.Instance.LastFireListVersion))
                 {
                     // Marks this as a first run so LoadCache offers the part-number update for the
                     // new fire list.

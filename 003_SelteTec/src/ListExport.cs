@@ -146,10 +146,13 @@ namespace SelteTec
 				case LinkCommon.TransferMethod.Download:
 					OnProgressUpdate(98, "Uploading to FTP Site...");
 					FTPPackage();
-					// After a Download transfer both the package and the export file are deleted;
-					// under Plain packaging these are the same path.
-					System.IO.File.Delete(_packageFile);
-					System.IO.File.Delete(TargetFilePath);
+					// After an upload both the package and the export file are deleted; under
+					// Plain packaging these are the same path. Without a package nothing was
+					// uploaded, and the export file is kept.
+					if (System.IO.File.Exists(_packageFile)) {
+						System.IO.File.Delete(_packageFile);
+						System.IO.File.Delete(TargetFilePath);
+					}
 					break;
 				case LinkCommon.TransferMethod.EmailAndDownload:
 					EmailPackage();
@@ -176,32 +179,43 @@ namespace SelteTec
 			if (_packageSettings == PackageSettings.NoAction) return;
 
 			if (_packageMethod == PackageMethod.Plain) {
-				_packageFile = _targetFilePath;
+				_packageFile = TargetFilePath;
 				return;
 			}
-			// The zip is placed beside the export and takes its name from TargetFile, for example
-			// "bom.csv" gives "bom.zip".
-			_packageFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(_targetFilePath), System.IO.Path.GetFileNameWithoutExtension(_targetFile) + ".zip");
+			// The zip is placed beside the export (TargetFilePath, the temp folder for an FTP
+			// FireList job) and takes its name from TargetFile, for example "bom.csv" gives "bom.zip".
+			_packageFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(TargetFilePath), System.IO.Path.GetFileNameWithoutExtension(_targetFile) + ".zip");
 			// The job database is compacted before it is added so the archive holds the compacted
 			// copy.
 			if (_packageFabDb) Teldazo.Access.TeldazoADOX.Compact(_sourceFilePath, CYVEVIA_PW);
 			var oZip = new C1.C1Zip.C1ZipFile(_packageFile, true);
-			oZip.Entries.Add(_targetFilePath);
+			oZip.Entries.Add(TargetFilePath);
 			if (_packageFabDb) oZip.Entries.Add(_sourceFilePath);
 			if (_packagePartsDb)  oZip.Entries.Add(LinkCommon.Options.Instance.PartsPath);
 		}
 		
 		private void FTPPackage()
 		{
-			// Nothing is uploaded if the package is missing, yet the caller deletes both files
-			// after this call regardless.
+			// Nothing is uploaded if the package is missing.
 			if (System.IO.File.Exists(_packageFile)) {
 				var fnh = new Teldazo.Download.FTP();
 				fnh.Connect(LinkCommon.Options.Instance.FTPServer );
-				fnh.Login(LinkCommon.Options.Instance.FTPUser , LinkCommon.Options.Instance.FTPPassword );				
-				fnh.Upload(TargetFilePath, LinkCommon.Options.Instance.FTPFolder);
-				fnh.Disconnect();
+				try {
+					fnh.Login(LinkCommon.Options.Instance.FTPUser , LinkCommon.Options.Instance.FTPPassword );				
+					fnh.Upload(_packageFile, LinkCommon.Options.Instance.FTPFolder);
+				} finally {
+					fnh.Disconnect();
+				}
 			}
+		}
+
+		/// <summary>
+		/// The list area part of a row filter; a null _listAreaID gives none, so every list area
+		/// of the job is taken.
+		/// </summary>
+		protected string ListAreaFilter
+		{
+			get { return _listAreaID == null ? "" : " and ListAreaID=" + _listAreaID; }
 		}
 
 		/// <summary>
@@ -224,10 +238,9 @@ namespace SelteTec
 			// Deletions are committed before the DataView is reused on the next table.
 			oCYVEVIAListDS.AcceptChanges();
 
-			if (oCYVEVIAListDS.ListArea.Count > 1) {
+			// A null _listAreaID keeps every list area.
+			if (oCYVEVIAListDS.ListArea.Count > 1 && _listAreaID != null) {
 				dv.Table = oCYVEVIAListDS.ListArea;
-				// A null _listAreaID leaves "ListAreaID<>" with no value, so the filter expression
-				// cannot be parsed.
 				dv.RowFilter = "ListAreaID<>" + _listAreaID;
 				while (dv.Count > 0) {
 					dv.Delete(0);

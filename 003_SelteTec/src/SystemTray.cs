@@ -49,14 +49,14 @@ namespace SelteTec
 
             _notify.Icon = SelteTec.Properties.Resources.Tray;
 
-            // The handler is attached before the watcher starts, so the first file event is not
-            // missed.
-            _watcher.OnFileAvailable += new Watcher.FileAvailable(Watcher_OnFileAvailable);
-            _watcher.StartWatcher();
-
             StdIcon = SelteTec.Properties.Resources.Tray;
             ActiveIcon = SelteTec.Properties.Resources.TrayHighlight;
             RefreshIcon = SelteTec.Properties.Resources.TrayRefresh;
+
+            // The icons are set and the handler is attached before the watcher starts, so the
+            // first file event is not missed.
+            _watcher.OnFileAvailable += new Watcher.FileAvailable(Watcher_OnFileAvailable);
+            _watcher.StartWatcher();
 
             // These flags are read once, when the tray is built.
             mnuManual.Enabled = Options.Instance.PartsAvailable;
@@ -97,6 +97,7 @@ namespace SelteTec
         {
             frmOptions f = new frmOptions();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private Icon StdIcon, ActiveIcon, RefreshIcon;
@@ -144,23 +145,29 @@ namespace SelteTec
         {
             frmOptions f = new frmOptions();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void mnuBOM_Click(object sender, EventArgs e)
         {
             frmBOM f = new frmBOM();
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
-        /// This also handles the supplier list item and a double-click on the tray icon. Export
-        /// stays disabled while the modal dialog is open, so it cannot be opened twice.
+        /// This also handles the supplier list item and a double-click on the tray icon, which do
+        /// nothing while Export is disabled (no parts book). Export stays disabled while the modal
+        /// dialog is open, so it cannot be opened twice.
         /// </summary>
         private void mnuManual_Click(object sender, EventArgs e)
         {
+            if (!mnuManual.Enabled)
+                return;
             frmExportList f = new frmExportList(Options.Instance.DefaultTarget);
             mnuManual.Enabled = false;
             f.ShowDialog();
+            f.Dispose();
             mnuManual.Enabled = true;
         }
 
@@ -168,6 +175,7 @@ namespace SelteTec
         {
             frmExportList f = new frmExportList(LinkTarget.BOM);
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void mnuExportListingTransfer_Click(object sender, EventArgs e)
@@ -175,6 +183,7 @@ namespace SelteTec
             frmExportList f = new frmExportList(LinkTarget.ListingTransfer);
             mnuManual.Enabled = false;
             f.ShowDialog();
+            f.Dispose();
             mnuManual.Enabled = true;
         }
 
@@ -182,6 +191,7 @@ namespace SelteTec
         {
             frmPartsBook f = new frmPartsBook();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void mnuUpdate_Click(object sender, EventArgs e)
@@ -353,6 +363,7 @@ namespace SelteTec
             {
                 if (disposing)
                 {
+                    _watcher.OnFileAvailable -= new Watcher.FileAvailable(Watcher_OnFileAvailable);
                     components.Dispose();
                     _notify.Dispose();
                     _ui.Dispose();

@@ -164,8 +164,9 @@ namespace SelteTec
             OnProgressUpdate(80 - adjustment, "Compressing File");
 
             C1ZipFile zip = new C1ZipFile(TargetFilePath, true);
-            // The compacted temp copy is added to the zip and is not deleted afterwards.
+            // The compacted temp copy is deleted once it is in the zip.
             zip.Entries.Add(tempFile);
+            File.Delete(tempFile);
         }
 
         #endregion

@@ -219,7 +219,9 @@ namespace SelteTec
 
             int intRow = grdCurrent.RowContaining(pt.Y);
 
-            // Sets the part number on the row under the cursor, which may not be the current row.
+            // Sets the part number on the row under the cursor, which may not be the current row;
+            // a drop below the last row or on the header (-1) sets nothing.
+            if (intRow < 0) return;
             grdCurrent[intRow, "PartNumber"] = inRow.ListNo;
         }
 
@@ -232,6 +234,7 @@ namespace SelteTec
             frmPart frmNew = new frmPart(intItemCode  );
 
             frmNew.ShowDialog(this);
+            frmNew.Dispose();
         }
     }
 

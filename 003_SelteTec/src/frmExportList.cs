@@ -500,6 +500,7 @@ namespace SelteTec
 		{
 			frmBOM bom = new frmBOM(this._myExport, CurrentJob.JobNumber, CurrentListArea.ListAreaID);
 			bom.ShowDialog(this);
+			bom.Dispose();
 		}
 		
 		private void RefreshMaterial()
@@ -561,12 +562,14 @@ namespace SelteTec
 				
 			frmMissingParts mp = new frmMissingParts(_myExport, this.CurrentJob.JobNumber, this.CurrentListArea.ListAreaID);
 			mp.ShowDialog(this);
+			mp.Dispose();
 		}
 		
 		private void cmdBOMExportFormat_Click(object sender, EventArgs e)
 		{
 			frmBOMExportFormat formatForm = new frmBOMExportFormat();
 			formatForm.ShowDialog();
+			formatForm.Dispose();
 			this.SetJobFile();
 		}
 		

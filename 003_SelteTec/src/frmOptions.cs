@@ -268,12 +268,15 @@ namespace SelteTec {
             try {
                 this.Cursor = Cursors.WaitCursor;
                 ftp.Connect(this.txtFTPServer.Text);
-                string pw = this.txtFTPPassword.Text;
-                ftp.Login(this.txtFTPUser.Text, pw);
-                if (this.txtFTPDirectory.Text.Length > 0) {
-                    ftp.SetCurrentDirectory(this.txtFTPDirectory.Text);
+                try {
+                    string pw = this.txtFTPPassword.Text;
+                    ftp.Login(this.txtFTPUser.Text, pw);
+                    if (this.txtFTPDirectory.Text.Length > 0) {
+                        ftp.SetCurrentDirectory(this.txtFTPDirectory.Text);
+                    }
+                } finally {
+                    ftp.Disconnect();
                 }
-                ftp.Disconnect();
                 MessageBox.Show("Connection successful.", "FTP Connection Test");
             } catch (Exception ex) {
                 FLGeneral.ErrorMessageBox("Error Connecting:", ex);
@@ -367,6 +370,7 @@ namespace SelteTec {
       private void cmdBOMExportFormat_Click(object sender, EventArgs e) {
          frmBOMExportFormat form = new frmBOMExportFormat();
          form.ShowDialog();
+         form.Dispose();
       }
 
       private void Export_Click(object sender, EventArgs e) {

@@ -51,7 +51,7 @@ namespace SelteTec.Tests.Program
 		}
 
 		/// <summary>Exports the list area to a FireList job file and reads back the rows that sql selects.</summary>
-		private DataTable FireList(int listAreaID, bool explode, string sql)
+		private DataTable FireList(int? listAreaID, bool explode, string sql)
 		{
 			string job = Path.Combine(_dir, "1001.JOB");
 			FireListExport export = Filled(new FireListExport(_listing));
@@ -75,6 +75,7 @@ namespace SelteTec.Tests.Program
 		[Fact]
 		public void FireListExportWritesTheJobFileOfTheListArea()
 		{
+			TestFiles.Execute(_listing, "INSERT INTO tblOutlet VALUES (3, '1001', 1, 301, 6, 14, 1, 1.0, 0)");
 			DataRow header = FireList(1, false, "select * from JobHeader").Rows[0];
 			Assert.Equal(new object[] { "1001", "Main Street Office", "100 Main St", "", "Springfield", "PO-7788" }, header.ItemArray.Take(6));
 			Assert.Equal(new DateTime(2026, 6, 1), header["DateReqd"]);
@@ -82,11 +83,11 @@ namespace SelteTec.Tests.Program
 			Assert.Equal("Check Valve (2\") - 1\r\nPressure Gauge (½\") - 2\r\nCustom Drain Valve (1\") - 1.0\r\n", header["NonStock"]);
 			Assert.Equal(new[] { "PI40|RED|Black|TT", "LOOSE PICKS|None|Black|TT" },
 				Rows(Read(Path.Combine(_dir, "1001.JOB"), "select PipeCode, Color, Finish, EndOp from PipeGroup order by SortOrder")));
-			Assert.Equal(new[] { "1|2|21|0|1-A|2|GG|N/F|", "1|1|10|6|1-B|2|GT|TEE|BULL", "1|4|5|3|2-UNKNOW|1|TT|EL90|",
+			Assert.Equal(new[] { "1|2|21|0|1-A|2|GG|N/F|", "1|1|10|6|1-B|2|GT|TEE|BULL", "1|4|5|3|UNKNOWN|1|TT|EL90|",
 				"2|12||||||HEAD|", "2|1||||||SOL|", "2|1||||||SOL|", "2|4|||#1-A|||RING|", "2|2|||#2|||RING|" },
 				Rows(Read(Path.Combine(_dir, "1001.JOB"), "select PipeID, Qty, Feet, sInch, Label, SizeP, EndOp, Abbr, Size4 from Line order by PipeID, ID")));
-			// Outlets measure from the one before; an arrow pointing left mirrors the angle.
-			Assert.Equal(new[] { "1|1|3|0|T|1|1", "1|2|7|0|H|2|1/2", "2|1|5|0|H|4|1/2" },
+			// Outlets measure from the one before; an arrow pointing left mirrors the angle (0 stays 0).
+			Assert.Equal(new[] { "1|1|3|0|T|1|1", "1|2|7|0|H|2|1/2", "2|1|5|0|H|4|1/2", "3|1|1|0|T|1|2" },
 				Rows(Read(Path.Combine(_dir, "1001.JOB"), "select LineID, SortOrder, Feet, sInch, Outlet, Orien, Size from Outlets order by ID")));
 		}
 
@@ -178,6 +179,26 @@ namespace SelteTec.Tests.Program
 			Assert.Equal(title, file[0]);
 			Assert.Contains(line, file);
 			Assert.Equal(export.CurrentCYVEVIAListDS.BOM.Select("JobNumber = '1001' and ListAreaID = 1").Length + 1, file.Length);
+		}
+
+		[Fact]
+		public void WithoutAListAreaTheExportsTakeEveryListAreaOfTheJob()
+		{
+			Assert.Equal(new[] { "HEAD|12", "HEAD|6" }, Rows(FireList(null, false, "select Abbr, Qty from Line where Abbr = 'HEAD' order by ID")));
+
+			BOMExport bom = Filled(new BOMExport(_listing));
+			bom.TargetFilePath = Path.Combine(_dir, "1001_10_00.CSV");
+			bom.Export("1001", null, false);
+			Assert.Equal(bom.CurrentCYVEVIAListDS.BOM.Select("JobNumber = '1001'").Length + 1, File.ReadAllLines(bom.TargetFilePath).Length);
+
+			_options.PackageFormat = PackageFormat.ListApp;
+			TransferFileExport transfer = Filled(new TransferFileExport(_listing));
+			transfer.TransferMethod = TransferMethod.File;
+			transfer.TargetFilePath = Path.Combine(_dir, "1001_10_00.mtf");
+			transfer.Export("1001", null, false);
+			using (ZipArchive zip = ZipFile.OpenRead(transfer.TargetFilePath))
+			using (Stream stream = zip.Entries.Single().Open())
+				Assert.Equal(2, ((CYVEVIAListDS)new BinaryFormatter().Deserialize(stream)).ListArea.Count);
 		}
 
 		[Fact]

@@ -162,6 +162,9 @@ namespace SelteTec.Tests.Program
 				Point drop = grid.PointToScreen(new Point(bounds.X + 5, bounds.Y + bounds.Height / 2));
 				Call(review, "grdBOM_DragDrop", grid, new DragEventArgs(new DataObject(pipe), 0, drop.X, drop.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 				Assert.Equal("PI4021", grid[row, "PartNumber"]);
+				// On the header: no row, nothing set.
+				drop = grid.PointToScreen(new Point(bounds.X + 5, 1));
+				Call(review, "grdBOM_DragDrop", grid, new DragEventArgs(new DataObject(pipe), 0, drop.X, drop.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 
 				grid.Focus();
 				grid.CurrentCell = grid[0, 2];

@@ -53,6 +53,19 @@ namespace SelteTec.Tests.Program
 		}
 
 		[Fact]
+		public void WithoutThePartsBookExportStaysClosed()
+		{
+			Options.Instance.SetPartsBook(Path.Combine(_host.Dir, "none.mdb"));
+			using (SystemTray tray = new SystemTray())
+			{
+				int opened = 0;
+				Dialog<frmExportList>(() => Call(tray, "mnuManual_Click", null, EventArgs.Empty), f => opened++);
+				Assert.Equal(0, opened);
+				Assert.False(Field<MenuItem>(tray, "mnuManual").Enabled);
+			}
+		}
+
+		[Fact]
 		public void PauseStopsWatchingAndResumeWatchesAgain()
 		{
 			MenuItem pause = Field<MenuItem>(_tray, "mnuPause");

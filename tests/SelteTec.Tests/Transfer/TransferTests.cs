@@ -99,6 +99,26 @@ namespace SelteTec.Tests.Transfer
 		}
 
 		[Fact]
+		public void APackageGoesUpByFtpAndAnExportWithoutOneIsKept()
+		{
+			FireListExport fireList = ProgramHost.Filled(new FireListExport(_host.Listing));
+			fireList.TransferMethod = TransferMethod.FTP;
+			fireList.TargetFile = "1001.JOB";
+			fireList.TargetFilePath = Path.Combine(_host.Dir, "1001.JOB");
+			fireList.Package = ListExport.PackageSettings.Package;
+			fireList.Export("1001", 1, false);
+			using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(_ftp.Root, "in", "1001.zip")))
+				Assert.Equal("1001.JOB", zip.Entries.Single().Name);
+			Assert.False(File.Exists(Path.Combine(_ftp.Root, "in", "1001.JOB")));
+
+			BOMExport bom = ProgramHost.Filled(new BOMExport(_host.Listing));
+			bom.TransferMethod = TransferMethod.FTP;
+			bom.TargetFilePath = Path.Combine(_host.Dir, "1001_10_00.CSV");
+			bom.Export("1001", 1, false);
+			Assert.True(File.Exists(bom.TargetFilePath));
+		}
+
+		[Fact]
 		public void WrongPasswordFailsLogin()
 		{
 			var ftp = new FTP();
