@@ -41,7 +41,7 @@ namespace SelteTec.Tests.Dist
 
 		private string ShippedFab()
 		{
-			return TestFiles.DatabaseFromFile(Path.Combine(_dir, "CYVEVIAFabDist.mdb"), "002_SyreNo/src/CYVEVIAFabDist.sql");
+			return TestFiles.DatabaseFromFile(Path.Combine(_dir, "CYVEVIAFabDist.mdb"), "src/SyreNo/CYVEVIAFabDist.sql");
 		}
 
 		private static void Point(string value, string path)

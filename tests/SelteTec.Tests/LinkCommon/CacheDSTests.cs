@@ -24,7 +24,7 @@ namespace SelteTec.Tests.LinkCommon
 
 		public CacheDSTests()
 		{
-			_fab = TestFiles.DatabaseFromFile(Path.Combine(_dir, "CYVEVIAFab.mdb"), "002_SyreNo/src/CYVEVIAFabDist.sql");
+			_fab = TestFiles.DatabaseFromFile(Path.Combine(_dir, "CYVEVIAFab.mdb"), "src/SyreNo/CYVEVIAFabDist.sql");
 			_parts = TestFiles.DatabaseFromFile(Path.Combine(_dir, "Parts.mdb"), "stubs/AutoSPRINK/Parts.sql");
 			string matl = TestFiles.DatabaseFromFile(Path.Combine(_dir, "Matl.mdb"), "stubs/FireList/Matl.sql");
 			_cache.Fill(DBGeneral.ConnectionStringAccess(_fab), DBGeneral.ConnectionStringAccess(_parts, "seidb"),

@@ -31,7 +31,7 @@ namespace SelteTec.Tests.Program
 		public ProgramHost()
 		{
 			Parts = TestFiles.DatabaseFromFile(Path.Combine(Dir, "Parts.mdb"), "stubs/AutoSPRINK/Parts.sql");
-			Fab = TestFiles.DatabaseFromFile(Path.Combine(Dir, "CYVEVIAFab.mdb"), "002_SyreNo/src/CYVEVIAFabDist.sql");
+			Fab = TestFiles.DatabaseFromFile(Path.Combine(Dir, "CYVEVIAFab.mdb"), "src/SyreNo/CYVEVIAFabDist.sql");
 			TestFiles.DatabaseFromFile(Path.Combine(Dir, "Matl.mdb"), "stubs/FireList/Matl.sql");
 			TestFiles.DatabaseFromFile(Path.Combine(Dir, "JobInit.mdb"), "stubs/FireList/JobInit.sql");
 			Listing = TestFiles.DatabaseFromFile(Path.Combine(Dir, "AS1001.mdb"), "stubs/AutoSPRINK/AS1001.sql");

@@ -28,7 +28,7 @@ namespace SelteTec.Tests.Program
 			_root = CYVEVIADistMgr.ROOT_FOLDER;
 			Directory.CreateDirectory(_root);
 			File.Delete(Path.Combine(_root, "CYVEVIAFab.mdb"));
-			TestFiles.DatabaseFromFile(Path.Combine(_root, "CYVEVIAFabDist.mdb"), "002_SyreNo/src/CYVEVIAFabDist.sql");
+			TestFiles.DatabaseFromFile(Path.Combine(_root, "CYVEVIAFabDist.mdb"), "src/SyreNo/CYVEVIAFabDist.sql");
 			_savedCache = Swap(typeof(LLMain), "_cache", null);
 			_options.CheckForUpdates = false;
 			_options.FireListCYVEVIAPath = Path.Combine(_root, "CYVEVIAFab.mdb");
