@@ -569,9 +569,8 @@ namespace LinkCommon
 		{
 			get
 			{
-				string regPath = this.PartsRegistryPath;
 				string output = "";
-				using (RegistryKey regVal = Registry.LocalMachine.OpenSubKey(regPath))
+				using (RegistryKey regVal = Registry.LocalMachine.OpenSubKey(this.PartsRegistryPath))
 				{
 					if (regVal == null)
 					{
@@ -596,7 +595,7 @@ namespace LinkCommon
 		private void CreatePartsRegistry()
 		{
 			string errPoint = "";
-			string localPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "AutoSPRINK 7\\Parts.mdb");
+			string localPath;
 			try
 			{
 				// Creates the Sprinkler keys for VR5, VR7 and VR8 in one pass, so any later
@@ -886,12 +885,10 @@ namespace LinkCommon
 				
 			// The root folder must be set before FireListDataDir is read. On OS major version 5
 			// and below, the data folder falls back to this root.
-			string rootDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "FireList");
-			_fireListRootDir = rootDir;
+			_fireListRootDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "FireList");
 			// FireListDataDir caches its first value in _fireListDataDir, so later changes to the
 			// root folder do not move it.
-			rootDir = Path.Combine(FireListDataDir, @"Jobs Folder");
-			_fireListTargetFolder = rootDir;
+			_fireListTargetFolder = Path.Combine(FireListDataDir, @"Jobs Folder");
 			_purchasingTransferFileFolder = Path.Combine(DefaultDataFolder, "Transfer");
 			_supportedTargets = LinkTarget.ListingTransfer;
 			_defaultTarget = LinkTarget.ListingTransfer;

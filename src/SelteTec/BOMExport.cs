@@ -14,7 +14,6 @@ namespace SelteTec
 	{
 		public BOMExport(string sourceFile) : base(sourceFile)
 		{
-			_sourceFilePath = SourceFilePath;
 			_cyveviaListDS.LinkTarget = LinkCommon.LinkTarget.iListsBOM;
 			// The BOM export is never zipped, so CreatePackage only points PackageFile at the
 			// export file.
@@ -28,16 +27,16 @@ namespace SelteTec
 		{
 			_jobNumber = jobNumber;
 			_listAreaID = listAreaID;
-			string seperator = "";
+			string separator = "";
 			int count = 0;
 			OnProgressUpdate(10, "Creating Export File");
 
 			switch (LinkCommon.Options.Instance.BOMExportFormat) {
 				case LinkCommon.BOMExportFormat.CSV:
-					seperator = ",";
+					separator = ",";
 				break;
 				case LinkCommon.BOMExportFormat.TAB:
-					seperator = "\t";
+					separator = "\t";
 				break;
 			}
 
@@ -57,7 +56,7 @@ namespace SelteTec
 				foreach (System.Data.DataRow itm in LinkCommon.Options.Instance.BOMExportList.Rows) {
 					string strData = itm["ColumnName"].ToString();
 					if (!first) {
-						strText += seperator + strData;
+						strText += separator + strData;
 					}else{
 						first = false;
 						strText += strData;
@@ -87,7 +86,7 @@ namespace SelteTec
 							strData = "\"" + oRow[strField].ToString().Replace("\"", "\"\"") + "\"";
 						}
 						if (!first) {
-							strText += seperator + strData;
+							strText += separator + strData;
 						}else{
 							first = false;
 							strText += strData;

@@ -33,7 +33,6 @@ namespace SelteTec
 		public FireListExport( string sourceFile )
 			: base( sourceFile )
 		{
-			_sourceFilePath = this.SourceFilePath;
 			_cyveviaListDS.LinkTarget = LinkTarget.FireList;
 		}
 
@@ -74,10 +73,10 @@ namespace SelteTec
 			{
 				// Bad items are added only for the current job and list area. Any failure is
 				// logged, and the export continues without them.
-				DataView BadItemsView = new DataView( _cyveviaListDS.BadItems );
-				BadItemsView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
+				DataView badItemsView = new DataView( _cyveviaListDS.BadItems );
+				badItemsView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
 					"'" + ListAreaFilter;
-				foreach( DataRowView item in BadItemsView )
+				foreach( DataRowView item in badItemsView )
 				{
 					CYVEVIAListDS.BadItemsRow row = item.Row as CYVEVIAListDS.BadItemsRow;
 					// Quotes are removed from descriptions, and quantities are written with one
@@ -214,16 +213,15 @@ namespace SelteTec
 		{
 			try
 			{
-				CacheDS.FLInventoryRow fittingFirst = null;
-				CYVEVIAListDS.PieceRow[] pieces;
-				pieces = (CYVEVIAListDS.PieceRow[]) cyveviaPipe.GetPieceRows();
+				CacheDS.FLInventoryRow invItem = null;
+				CYVEVIAListDS.PieceRow[] pieces = cyveviaPipe.GetPieceRows();
 				int sortOrder = 1;
 				foreach( CYVEVIAListDS.PieceRow piece in pieces )
 				{
-					fittingFirst = LCMain.CacheDS.FLInventoryByPartNumber( piece.PipeCode, piece.PipeSize, piece[ "PipePartNumber" ]  );
+					invItem = LCMain.CacheDS.FLInventoryByPartNumber( piece.PipeCode, piece.PipeSize, piece[ "PipePartNumber" ]  );
 					// Pieces whose pipe has no FireList inventory match are dropped without a line
 					// or a non-stock entry.
-					if( fittingFirst == null ) continue;  
+					if( invItem == null ) continue;  
 
 					FireListDS.LineRow line = _fireListDS.Line.NewLineRow();
 					string pieceName = "";
@@ -256,15 +254,14 @@ namespace SelteTec
 						if( line.Label.Length > 8 )
 							line.Label = line.Label.Substring( 0, 8 ).Trim();
 					}
-					line.SizeP = fittingFirst.Size1;
+					line.SizeP = invItem.Size1;
 					line.Feet = GetFeet( piece.PipeLength );
 					line.sInch = GetInches( piece.PipeLength );
 
 					if( piece.GetMakeOnRows().Length > 0 )
 					{
 						CYVEVIAListDS.MakeOnRow makeOn = piece.GetMakeOnRows()[ 0 ];
-						CacheDS.FLInventoryRow item = null;
-						item = LCMain.CacheDS.FLInventoryByPartNumber( makeOn.FittingCode, 
+						CacheDS.FLInventoryRow item = LCMain.CacheDS.FLInventoryByPartNumber( makeOn.FittingCode, 
 															makeOn.FittingSize, makeOn[ "PartNumber" ] );
 						if( item != null )
 						{
@@ -301,9 +298,9 @@ namespace SelteTec
 						double lastDistance = 0;
 						foreach( CYVEVIAListDS.OutletRow outlet in piece.GetOutletRows() )
 						{
-							fittingFirst = LCMain.CacheDS.FLInventoryByPartNumber( outlet.FittingCode,
+							invItem = LCMain.CacheDS.FLInventoryByPartNumber( outlet.FittingCode,
 																outlet.FittingSize, outlet[ "PartNumber" ] );
-							if( fittingFirst == null ) continue;
+							if( invItem == null ) continue;
 							// calculate the distance on the pipe (all outlets have distance from
 							//	the beginning of the pipe, so we need the distance from the
 							//	previous outlet to get the accurate distance in FireList
@@ -320,7 +317,7 @@ namespace SelteTec
 							if( outlet.FittingCategoryID == 14 && outlet.FittingSubCategoryID == 2 )
 								outlets.Outlet = "H";
 							else
-								outlets.Outlet = OutletCode( fittingFirst );
+								outlets.Outlet = OutletCode( invItem );
 							// adjust angle calculations according to pipe orientation
 							decimal orien = ( outlet.OutletAngle * 4) / 360 + 1;
 							if( piece.ArrowRight )
@@ -335,7 +332,7 @@ namespace SelteTec
 								orien = ( ( ( 360 - outlet.OutletAngle ) % 360 ) * 4) / 360 + 1;
 								outlets.Orien = orien.ToString();
 							}
-							string outsize = fittingFirst.Size1;
+							string outsize = invItem.Size1;
 							//	if outlet size = this pipe size, use size2
 							if( outsize != line.SizeP )
 							{
@@ -343,7 +340,7 @@ namespace SelteTec
 							}
 							else
 							{
-								outsize = fittingFirst.Size2;
+								outsize = invItem.Size2;
 								outlets.Size = outsize;
 							}
 							_fireListDS.Outlets.AddOutletsRow( outlets );
@@ -365,11 +362,11 @@ namespace SelteTec
 			hangerView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
 					"'" + ListAreaFilter;
 			OnProgressUpdate( 80, "Processing Hangers..." );
-			string tmpATR = "";
+			string rodLength = "";
 			foreach( DataRowView hanger in hangerView )
 			{
 				CYVEVIAListDS.HangerRow item = ( CYVEVIAListDS.HangerRow ) hanger.Row;
-				tmpATR = FireListATRLength( item.RodLength );
+				rodLength = FireListATRLength( item.RodLength );
 				// Unexploded hangers become one line each with the rod length in Size2. Exploded
 				// hangers become one line per detail item, with the quantity multiplied out.
 				if( !_explodeHangers )
@@ -385,7 +382,7 @@ namespace SelteTec
 						line.Abbr = invItem.Abbr;
 						line.SizeP = "";
 						line.Size1 = invItem.Size1;
-						line.Size2 = tmpATR;
+						line.Size2 = rodLength;
 						line.Desc = invItem.Description.Length > 50 ? invItem.Description.Substring( 0, 50 ) : invItem.Description;
 						string hLabel = "";
 						if( !item.IsLineLabelNull() )
@@ -431,7 +428,7 @@ namespace SelteTec
 							if( detail.CategoryID == 5 && detail.SubCategoryID == 3 &&
 								!detail.IsLengthQtyNull() )
 							{
-								line.Size2 = tmpATR;
+								line.Size2 = rodLength;
 							}
 							else
 							{
@@ -495,10 +492,9 @@ namespace SelteTec
 						line.Size2 = invItem.Size2;
 						line.Size3 = invItem.Size3;
 						line.Size4 = invItem.Size4;
-						string tmp = invItem.Description;
-						line.Desc = tmp.Length > 50 ? tmp.Substring( 0, 50 ) : tmp;
-						string hLabel = "A" + item.ListID.ToString();
-						line.Label = hLabel;
+						string description = invItem.Description;
+						line.Desc = description.Length > 50 ? description.Substring( 0, 50 ) : description;
+						line.Label = "A" + item.ListID.ToString();
 						
 						line.PipeCode = "LOOSE PICKS";
 						_fireListDS.Line.AddLineRow( line );
@@ -532,7 +528,7 @@ namespace SelteTec
 		private void PopulateLoose()
 		{
 			FireListDS.PipeGroupRow pipeGroup = _fireListDS.PipeGroup[ _fireListDS.PipeGroup.Count - 1 ];
-			CacheDS.FLInventoryRow fittingFirst = null;
+			CacheDS.FLInventoryRow invItem = null;
 			int sortOrder = 1;
 			DataView looseView = new DataView( _cyveviaListDS.Loose );
 			looseView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
@@ -540,23 +536,23 @@ namespace SelteTec
 			OnProgressUpdate( 70, "Processing Loose Material..." );
 			foreach( DataRowView item in looseView )
 			{
-				CYVEVIAListDS.LooseRow plotting = ( CYVEVIAListDS.LooseRow ) item.Row;
-				fittingFirst = LCMain.CacheDS.FLInventoryByPartNumber( plotting.ItemCode,
-					plotting.ItemSize, plotting[ "PartNumber" ] );
-				if( fittingFirst != null )
+				CYVEVIAListDS.LooseRow loose = ( CYVEVIAListDS.LooseRow ) item.Row;
+				invItem = LCMain.CacheDS.FLInventoryByPartNumber( loose.ItemCode,
+					loose.ItemSize, loose[ "PartNumber" ] );
+				if( invItem != null )
 				{
 					FireListDS.LineRow line = _fireListDS.Line.NewLineRow();
 					line.SortOrder = sortOrder;
 					line.PipeID = pipeGroup.ID;
-					line.Qty = Convert.ToInt32( plotting.Qty );
-					line.Abbr = fittingFirst.Abbr;
+					line.Qty = Convert.ToInt32( loose.Qty );
+					line.Abbr = invItem.Abbr;
 					line.SizeP = "";
-					line.Size1 = fittingFirst.Size1;
-					line.Size2 = fittingFirst.IsSize2Null() ? "" : fittingFirst.Size2;
-					line.Size3 = fittingFirst.IsSize3Null() ? "" : fittingFirst.Size3;
-					line.Size4 = fittingFirst.IsSize4Null() ? "" : fittingFirst.Size4;
-					string tmp = fittingFirst.Description;
-					line.Desc = tmp.Length > 50 ? tmp.Substring( 0, 50 ) : tmp;
+					line.Size1 = invItem.Size1;
+					line.Size2 = invItem.IsSize2Null() ? "" : invItem.Size2;
+					line.Size3 = invItem.IsSize3Null() ? "" : invItem.Size3;
+					line.Size4 = invItem.IsSize4Null() ? "" : invItem.Size4;
+					string description = invItem.Description;
+					line.Desc = description.Length > 50 ? description.Substring( 0, 50 ) : description;
 					
 					line.PipeCode = "LOOSE PICKS";
 					_fireListDS.Line.AddLineRow( line );
@@ -564,11 +560,11 @@ namespace SelteTec
 				}
 				else if( _includeNonParts )
 				{
-					CacheDS.CYVEVIAInventoryRow cyveviaRow = LCMain.CacheDS.CYVEVIAInventory.FindByItemCodeItemSize( plotting.ItemCode, plotting.ItemSize );
+					CacheDS.CYVEVIAInventoryRow cyveviaRow = LCMain.CacheDS.CYVEVIAInventory.FindByItemCodeItemSize( loose.ItemCode, loose.ItemSize );
 					if( cyveviaRow != null )
 					{
 						_nonParts += cyveviaRow.Description + " (" + cyveviaRow.ImperialSize
-							+ ") - " + plotting.Qty + "\r\n";
+							+ ") - " + loose.Qty + "\r\n";
 					}
 				}
 			}
@@ -595,15 +591,15 @@ namespace SelteTec
 			}
 			foreach( DataRowView item in plasticStickView )
 			{
-				CYVEVIAListDS.PlasticStickRow plotting = item.Row as CYVEVIAListDS.PlasticStickRow;
+				CYVEVIAListDS.PlasticStickRow stick = item.Row as CYVEVIAListDS.PlasticStickRow;
 				// On the first row the key already matches the seeded values, so no zero count is
 				// added.
-				if( currentPipeCode != plotting.PipeCode || currentPipeSize != plotting.PipeSize )
+				if( currentPipeCode != stick.PipeCode || currentPipeSize != stick.PipeSize )
 				{
 					plastics.Add( currentPipeCode.ToString() + "|" + currentPipeSize.ToString(), count );
 					count = 0;
-					currentPipeCode = plotting.PipeCode;
-					currentPipeSize = plotting.PipeSize;
+					currentPipeCode = stick.PipeCode;
+					currentPipeSize = stick.PipeSize;
 				}
 				count++;
 			}
@@ -618,28 +614,28 @@ namespace SelteTec
 			// quantity.
 			foreach( DataRowView item in plasticStickView )
 			{
-				CYVEVIAListDS.PlasticStickRow plotting = item.Row as CYVEVIAListDS.PlasticStickRow;
-				if( currentPipeCode != plotting.PipeCode || currentPipeSize != plotting.PipeSize )
+				CYVEVIAListDS.PlasticStickRow stick = item.Row as CYVEVIAListDS.PlasticStickRow;
+				if( currentPipeCode != stick.PipeCode || currentPipeSize != stick.PipeSize )
 				{
-					currentPipeCode = plotting.PipeCode;
-					currentPipeSize = plotting.PipeSize;
+					currentPipeCode = stick.PipeCode;
+					currentPipeSize = stick.PipeSize;
 					pipeKey = currentPipeCode.ToString() + "|" + currentPipeSize.ToString();
-					fittingFirst = LCMain.CacheDS.FLInventoryByPartNumber( plotting.PipeCode,
-						plotting.PipeSize, plotting[ "PipePartNumber" ] );
-					if( fittingFirst != null )
+					invItem = LCMain.CacheDS.FLInventoryByPartNumber( stick.PipeCode,
+						stick.PipeSize, stick[ "PipePartNumber" ] );
+					if( invItem != null )
 					{
 						FireListDS.LineRow line = _fireListDS.Line.NewLineRow();
 						line.SortOrder = sortOrder;
 						line.PipeID = pipeGroup.ID;
 						line.Qty = plastics[ pipeKey ];
-						line.Abbr = fittingFirst.Abbr;
+						line.Abbr = invItem.Abbr;
 						line.SizeP = "";
-						line.Size1 = fittingFirst.Size1;
-						line.Size2 = fittingFirst.Size2;
-						line.Size3 = fittingFirst.Size3;
-						line.Size4 = fittingFirst.Size4;
-						string tmp = fittingFirst.Description;
-						line.Desc = tmp.Length > 50 ? tmp.Substring( 0, 50 ) : tmp;
+						line.Size1 = invItem.Size1;
+						line.Size2 = invItem.Size2;
+						line.Size3 = invItem.Size3;
+						line.Size4 = invItem.Size4;
+						string description = invItem.Description;
+						line.Desc = description.Length > 50 ? description.Substring( 0, 50 ) : description;
 						
 						line.PipeCode = "LOOSE PICKS";
 						_fireListDS.Line.AddLineRow( line );
@@ -648,7 +644,7 @@ namespace SelteTec
 					else if( _includeNonParts )
 					{
 						CacheDS.CYVEVIAInventoryRow cyveviaRow = LCMain.CacheDS.CYVEVIAInventory.FindByItemCodeItemSize( 
-							plotting.PipeCode, plotting.PipeSize );
+							stick.PipeCode, stick.PipeSize );
 						if( cyveviaRow != null )
 						{
 							_nonParts += cyveviaRow.Description + " (" + cyveviaRow.ImperialSize
@@ -658,32 +654,31 @@ namespace SelteTec
 				}   // do once for each new pipe/size
 			}
 
-			plasticStickView = null;
-			plasticStickView = new DataView( _cyveviaListDS.PlasticFitting );
-			plasticStickView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
+			DataView plasticFittingView = new DataView( _cyveviaListDS.PlasticFitting );
+			plasticFittingView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
 					"'" + ListAreaFilter;
 			// Plastic fittings and plastic outlets carry on the sort order of the plastic sticks,
 			// and each fitting counts as one.
-			plasticStickView.Sort = "PieceID";
-			foreach( DataRowView item in plasticStickView )
+			plasticFittingView.Sort = "PieceID";
+			foreach( DataRowView item in plasticFittingView )
 			{
-				CYVEVIAListDS.PlasticFittingRow plotting = item.Row as CYVEVIAListDS.PlasticFittingRow;
-				fittingFirst = LCMain.CacheDS.FLInventoryByPartNumber( plotting.FittingCode,
-					plotting.FittingSize, plotting[ "PartNumber" ] );
-				if( fittingFirst != null )
+				CYVEVIAListDS.PlasticFittingRow fitting = item.Row as CYVEVIAListDS.PlasticFittingRow;
+				invItem = LCMain.CacheDS.FLInventoryByPartNumber( fitting.FittingCode,
+					fitting.FittingSize, fitting[ "PartNumber" ] );
+				if( invItem != null )
 				{
 					FireListDS.LineRow line = _fireListDS.Line.NewLineRow();
 					line.SortOrder = sortOrder;
 					line.PipeID = pipeGroup.ID;
 					line.Qty = 1;
-					line.Abbr = fittingFirst.Abbr;
+					line.Abbr = invItem.Abbr;
 					line.SizeP = "";
-					line.Size1 = fittingFirst.Size1;
-					line.Size2 = fittingFirst.Size2;
-					line.Size3 = fittingFirst.Size3;
-					line.Size4 = fittingFirst.Size4;
-					string tmp = fittingFirst.Description;
-					line.Desc = tmp.Length > 50 ? tmp.Substring( 0, 50 ) : tmp;
+					line.Size1 = invItem.Size1;
+					line.Size2 = invItem.Size2;
+					line.Size3 = invItem.Size3;
+					line.Size4 = invItem.Size4;
+					string description = invItem.Description;
+					line.Desc = description.Length > 50 ? description.Substring( 0, 50 ) : description;
 					
 					line.PipeCode = "LOOSE PICKS";
 					_fireListDS.Line.AddLineRow( line );
@@ -692,7 +687,7 @@ namespace SelteTec
 				else if( _includeNonParts )
 				{
 					CacheDS.CYVEVIAInventoryRow cyveviaRow = LCMain.CacheDS.CYVEVIAInventory.FindByItemCodeItemSize( 
-						plotting.FittingCode, plotting.FittingSize );
+						fitting.FittingCode, fitting.FittingSize );
 					if( cyveviaRow != null )
 					{
 						_nonParts += cyveviaRow.Description + " (" + cyveviaRow.ImperialSize
@@ -701,30 +696,29 @@ namespace SelteTec
 				}
 			}
 
-			plasticStickView = null;
-			plasticStickView = new DataView( _cyveviaListDS.Outlet );
-			plasticStickView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
+			DataView outletView = new DataView( _cyveviaListDS.Outlet );
+			outletView.RowFilter = "JobNumber='" + _jobNumber.ToString() +
 					"'" + ListAreaFilter +
 					" and FittingCategoryID=14 and FittingSubCategoryID=2";
-			foreach( DataRowView item in plasticStickView )
+			foreach( DataRowView item in outletView )
 			{
-				CYVEVIAListDS.OutletRow plotting = item.Row as CYVEVIAListDS.OutletRow;
-				fittingFirst = LCMain.CacheDS.FLInventoryByPartNumber( plotting.FittingCode,
-					plotting.FittingSize, plotting[ "PartNumber" ] );
-				if( fittingFirst != null )
+				CYVEVIAListDS.OutletRow outlet = item.Row as CYVEVIAListDS.OutletRow;
+				invItem = LCMain.CacheDS.FLInventoryByPartNumber( outlet.FittingCode,
+					outlet.FittingSize, outlet[ "PartNumber" ] );
+				if( invItem != null )
 				{
 					FireListDS.LineRow line = _fireListDS.Line.NewLineRow();
 					line.SortOrder = sortOrder;
 					line.PipeID = pipeGroup.ID;
 					line.Qty = 1;
-					line.Abbr = fittingFirst.Abbr;
+					line.Abbr = invItem.Abbr;
 					line.SizeP = "";
-					line.Size1 = fittingFirst.Size1;
-					line.Size2 = fittingFirst.Size2;
-					line.Size3 = fittingFirst.Size3;
-					line.Size4 = fittingFirst.Size4;
-					string tmp = fittingFirst.Description;
-					line.Desc = tmp.Length > 50 ? tmp.Substring( 0, 50 ) : tmp;
+					line.Size1 = invItem.Size1;
+					line.Size2 = invItem.Size2;
+					line.Size3 = invItem.Size3;
+					line.Size4 = invItem.Size4;
+					string description = invItem.Description;
+					line.Desc = description.Length > 50 ? description.Substring( 0, 50 ) : description;
 					
 					line.PipeCode = "LOOSE PICKS";
 					_fireListDS.Line.AddLineRow( line );
@@ -733,7 +727,7 @@ namespace SelteTec
 				else if( _includeNonParts )
 				{
 					CacheDS.CYVEVIAInventoryRow cyveviaRow = LCMain.CacheDS.CYVEVIAInventory.FindByItemCodeItemSize( 
-						plotting.FittingCode, plotting.FittingSize );
+						outlet.FittingCode, outlet.FittingSize );
 					if( cyveviaRow != null )
 					{
 						_nonParts += cyveviaRow.Description + " (" + cyveviaRow.ImperialSize
@@ -748,8 +742,8 @@ namespace SelteTec
 			// Adding a quarter inch (0.25/12 ft) before testing rounds lengths within a quarter
 			// inch of the next foot up to that foot. Example: 4.99 ft gives 0.99 + 0.0208 =
 			// 1.0108, so 5 feet is returned.
-			double inch = distance - Math.Truncate( distance ) + ( 0.25 / 12 );
-			if( inch >= 1 )
+			double fraction = distance - Math.Truncate( distance ) + ( 0.25 / 12 );
+			if( fraction >= 1 )
 				return Convert.ToInt32( Math.Truncate( distance )) + 1;
 			else
 				return Convert.ToInt32( Math.Truncate( distance ) );
@@ -757,10 +751,10 @@ namespace SelteTec
 
 		private string GetInches( double feet )
 		{
-			int inch = Convert.ToInt32( Math.Truncate( feet ) );
+			int wholeFeet = Convert.ToInt32( Math.Truncate( feet ) );
 			// When GetFeet rounded up to the next whole foot, the inches must be zero, or the
 			// length would be counted twice.
-			if( inch != GetFeet( feet ) )
+			if( wholeFeet != GetFeet( feet ) )
 				return "0";
 			else
 			{

@@ -186,7 +186,7 @@ namespace SelteTec
                 // present.
                 if (LinkCommon.Options.Instance.FirstTime &&
                     LinkCommon.Options.Instance.UseLocalPartNumbers &&
-                    LinkCommon.Options.Instance.CurrentFabricator != (int)Fabricator.Generic &&
+                    LinkCommon.Options.Instance.CurrentFabricator != Fabricator.Generic &&
                     LinkCommon.Options.Instance.PartsAvailable)
                 {
                     if (MessageBox.Show(string.Format("The part numbers in your parts book need to be updated to the most recent {0} part numbers. Please confirm updating CYVEVIA Parts Book.",
@@ -274,7 +274,7 @@ namespace SelteTec
                     // Marks this as a first run so LoadCache offers the part-number update for the
                     // new fire list.
                     LinkCommon.Options.Instance.FirstTime = true;
-                    LinkCommon.Options.Instance.LastFireListVersion = dsVersion.Tables[0].Rows[0]["Version"].ToString();
+                    LinkCommon.Options.Instance.LastFireListVersion = fireListVersion;
                 }
 
             }

@@ -198,13 +198,13 @@ namespace SelteTec
 		{
 			// Nothing is uploaded if the package is missing.
 			if (System.IO.File.Exists(_packageFile)) {
-				var fnh = new Teldazo.Download.FTP();
-				fnh.Connect(LinkCommon.Options.Instance.FTPServer );
+				var ftp = new Teldazo.Download.FTP();
+				ftp.Connect(LinkCommon.Options.Instance.FTPServer );
 				try {
-					fnh.Login(LinkCommon.Options.Instance.FTPUser , LinkCommon.Options.Instance.FTPPassword );				
-					fnh.Upload(_packageFile, LinkCommon.Options.Instance.FTPFolder);
+					ftp.Login(LinkCommon.Options.Instance.FTPUser , LinkCommon.Options.Instance.FTPPassword );				
+					ftp.Upload(_packageFile, LinkCommon.Options.Instance.FTPFolder);
 				} finally {
-					fnh.Disconnect();
+					ftp.Disconnect();
 				}
 			}
 		}
@@ -271,8 +271,6 @@ namespace SelteTec
 					oAdapter.Fill(oDS);
 
 					strSQL = "SELECT h.ItemCode AS CYVEVIAItemCode, h.ItemSize AS CYVEVIAItemSize, h.Qty AS Quantity, [ImperialSize] & \" - \" & [i.Description] AS Description, IIf([id].[PartNumber] Is Null,\"\",[id].[PartNumber]) AS PartNumber, IIf([id].[BaseCost] Is Null,0,[id].[BaseCost]) AS Cost, 0 as IsGalvanized, h.PreCutRodLength,h.LengthQty,0 as Locked FROM ((tblJobHangerParts AS h INNER JOIN tblItem AS i ON h.ItemCode = i.ItemCode) INNER JOIN tblItemDetail AS id ON (h.ItemSize = id.ItemSize) AND (h.ItemCode = id.ItemCode) AND (i.ItemCode = id.ItemCode)) INNER JOIN tblSizeTable AS s ON id.ItemSize = s.SizeID  WHERE JobNumber=? and ListAreaID=? and h.Source=0";
-					oCmd = null;
-					oAdapter = null;
 					oCmd = new System.Data.OleDb.OleDbCommand(strSQL, oSrceConn);
 					oCmd.Parameters.AddWithValue("@JobNumber", _jobNumber ?? "");
 					oCmd.Parameters.AddWithValue("@ListAreaID", (object)_listAreaID ?? DBNull.Value);

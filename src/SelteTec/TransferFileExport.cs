@@ -26,7 +26,6 @@ namespace SelteTec
         public TransferFileExport(string sourceFile)
             : base(sourceFile)
         {
-            _sourceFilePath = this.SourceFilePath;
             _cyveviaListDS.LinkTarget = LinkTarget.Cyvevia;
         }
 

@@ -45,7 +45,7 @@ namespace SelteTec
         {
             get
             {
-                int intValue = 0;
+                int itemCode = 0;
 
                 // Returns 0 when no grid has focus; the double-click handler treats 0 as nothing
                 // to open.
@@ -59,15 +59,15 @@ namespace SelteTec
                     // here must have an ItemCode column.
                     if (grdCurrent != grdHanger)
                     {
-                        intValue = Convert.ToInt32(drv["ItemCode"]);
+                        itemCode = Convert.ToInt32(drv["ItemCode"]);
                     }
                     else
                     {
-                        intValue = Convert.ToInt32(drv["HangerCode"]);
+                        itemCode = Convert.ToInt32(drv["HangerCode"]);
                     }
                 
                 }
-                return intValue;
+                return itemCode;
             }
         }
 
@@ -147,7 +147,7 @@ namespace SelteTec
             grdAssembly.SetDataBinding(_dataSources[9], "", true);
             grdAssemblyPart.SetDataBinding(_dataSources[10], "", true);
 
-            if (_myExport.ExplodeHangers == true)
+            if (_myExport.ExplodeHangers)
             {
                 this.lblHangerNote.Text = "Hanger Assemblies and Kits are exploded (components are shown).";
             }
@@ -162,7 +162,7 @@ namespace SelteTec
         private void frmBOM_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close, including the window's close box, unless the box is unchecked.
-            if (chkUpdatePartNumber.Checked == true)
+            if (chkUpdatePartNumber.Checked)
             {
                 _myExport.CurrentCYVEVIAListDS.UpdatePartNumbers();
             }
@@ -171,7 +171,7 @@ namespace SelteTec
         private void cmdOpenMaterial_Click(object sender, EventArgs e)
         {
             //only want one of these open at a time...
-            frmMaterial frmCurrent = null;
+            frmMaterial materialForm = null;
 
             // Show(this) below makes the selector an owned form, which is how an open one is found
             // here.
@@ -179,19 +179,19 @@ namespace SelteTec
             {
                 if (f is frmMaterial)
                 {
-                    frmCurrent = (frmMaterial)f;
+                    materialForm = (frmMaterial)f;
                     break;
                 }
             }
 
-            if (frmCurrent == null)
+            if (materialForm == null)
             {
-                frmCurrent = new frmMaterial();
-                frmCurrent.Show(this);
+                materialForm = new frmMaterial();
+                materialForm.Show(this);
             }
             else
             {
-                frmCurrent.Focus();
+                materialForm.Focus();
             }
         }
 
@@ -213,7 +213,7 @@ namespace SelteTec
         {
             C1TrueDBGrid grdCurrent = (sender as C1.Win.C1TrueDBGrid.C1TrueDBGrid);
 
-            CacheDS.FLInventoryRow inRow = (CacheDS.FLInventoryRow)e.Data.GetData(typeof(CacheDS.FLInventoryRow ));
+            CacheDS.FLInventoryRow inventoryRow = (CacheDS.FLInventoryRow)e.Data.GetData(typeof(CacheDS.FLInventoryRow ));
 
             Point pt = grdCurrent.PointToClient(new Point(e.X, e.Y));
 
@@ -222,7 +222,7 @@ namespace SelteTec
             // Sets the part number on the row under the cursor, which may not be the current row;
             // a drop below the last row or on the header (-1) sets nothing.
             if (intRow < 0) return;
-            grdCurrent[intRow, "PartNumber"] = inRow.ListNo;
+            grdCurrent[intRow, "PartNumber"] = inventoryRow.ListNo;
         }
 
         private void grdBOM_DoubleClick(object sender, EventArgs e)
@@ -231,10 +231,10 @@ namespace SelteTec
 
             if (intItemCode == 0) return;
 
-            frmPart frmNew = new frmPart(intItemCode  );
+            frmPart partForm = new frmPart(intItemCode  );
 
-            frmNew.ShowDialog(this);
-            frmNew.Dispose();
+            partForm.ShowDialog(this);
+            partForm.Dispose();
         }
     }
 

@@ -166,7 +166,7 @@ namespace SelteTec
 		}
 		#endregion
 		
-		#region UI generated code
+		#region Event handlers
 		private void frmExportList_Load(object sender, System.EventArgs e)
 		{
 			this.txtCYVEVIAFile.Text = this._myExport.SourceFilePath;
@@ -272,7 +272,7 @@ namespace SelteTec
 			bool hasAlert = this._myExport.CurrentCYVEVIAListDS.HasPNOverride(this.CurrentJob.JobNumber, this.CurrentListArea.ListAreaID);
 			bool hasBadPart = this._myExport.CurrentCYVEVIAListDS.HasBadParts(this.CurrentJob.JobNumber, this.CurrentListArea.ListAreaID);
 			
-			this.pnlAlert.Visible = (hasAlert ? true : hasBadPart);
+			this.pnlAlert.Visible = hasAlert || hasBadPart;
 			
 			if (this.pnlAlert.Visible)
 			{
@@ -358,7 +358,6 @@ namespace SelteTec
 			
 			try
 			{
-				int? listAreaID = null;
 				this.Cursor = Cursors.WaitCursor;
 				// Cleared here so the log check after the export reports only this run.
 				this._myExport.Log.ClearErrors();
@@ -382,7 +381,7 @@ namespace SelteTec
 			
 				// Convert.ToInt32 turns a null SelectedValue into 0, so with no list area selected
 				// the export gets 0, never null.
-				listAreaID = Convert.ToInt32(this.cboListArea.SelectedValue);
+				int? listAreaID = Convert.ToInt32(this.cboListArea.SelectedValue);
 				this._myExport.TargetFilePath = this.txtFile.Text;
 				this._myExport.Package = this._package;
 				this._myExport.PackageFabDb = this.chkUpload.Checked;
@@ -464,8 +463,7 @@ namespace SelteTec
 
 			this.filOpen.Filter = "CYVEVIA Listing File (*.mdb)|*.mdb";
 			this.filOpen.Title = "Select Listing File";
-			DialogResult res = this.filOpen.ShowDialog();
-			if (res == DialogResult.OK)
+			if (this.filOpen.ShowDialog() == DialogResult.OK)
 			{
 				try
 				{

@@ -269,8 +269,7 @@ namespace SelteTec {
                 this.Cursor = Cursors.WaitCursor;
                 ftp.Connect(this.txtFTPServer.Text);
                 try {
-                    string pw = this.txtFTPPassword.Text;
-                    ftp.Login(this.txtFTPUser.Text, pw);
+                    ftp.Login(this.txtFTPUser.Text, this.txtFTPPassword.Text);
                     if (this.txtFTPDirectory.Text.Length > 0) {
                         ftp.SetCurrentDirectory(this.txtFTPDirectory.Text);
                     }
@@ -297,8 +296,7 @@ namespace SelteTec {
       private void TestQueue(TransferTarget target) {
          try {
             // A false result and a thrown exception are reported with different messages.
-            bool goodQueue = LCMain.GoodQueue(target);
-            if (goodQueue) {
+            if (LCMain.GoodQueue(target)) {
                MessageBox.Show("Successful", "Queue Connection", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             } else {
                MessageBox.Show("Failed!", "Queue Connection", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -349,8 +347,7 @@ namespace SelteTec {
                   return;
             }
             // The new book takes effect only after a restart, as the message tells the user.
-            string newParts = this.filOpen.FileName;
-            Options.Instance.SetPartsBook(newParts);
+            Options.Instance.SetPartsBook(this.filOpen.FileName);
             MessageBox.Show("The parts location has been changed. You will need to restart to have the change take effect.",
                "Update Parts Location", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
          }

@@ -32,7 +32,7 @@ namespace SyreNo
         /// Set from the configuration when a local pointer uses the [ProgramData] token, which then
         /// moves the base for every path built from it.
         /// </summary>
-        internal static string ROOT_FOLDER = AppDomain.CurrentDomain.BaseDirectory.ToString();     
+        internal static string ROOT_FOLDER = AppDomain.CurrentDomain.BaseDirectory;     
 	    private DistributionSource _currentSource;
 	    private string _dbpwd = "";
 	    private DistAction _distAction;
@@ -143,7 +143,6 @@ namespace SyreNo
         {
             if (serialize)
             {
-                _sources = null;
                 _sources = new SerializableDictionary<string, DistributionSource>();
 
                 DistributionSource ds = new DistributionSource();
@@ -327,8 +326,7 @@ namespace SyreNo
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    WriteLog(msg, true);
+                    WriteLog(ex.Message, true);
                 }
             }
         
@@ -505,8 +503,7 @@ namespace SyreNo
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    WriteLog(msg, true);
+                    WriteLog(ex.Message, true);
                 }
 
 
@@ -542,9 +539,8 @@ namespace SyreNo
                 cmdText = "delete * from " + theTable;
                 AccessHelper.ExecuteNonQuery(_newConn, CommandType.Text, cmdText);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
 
         }
@@ -562,7 +558,6 @@ namespace SyreNo
             _prodDBConn.Close();
 
             // determine name for production backup
-            string dbPath = _prodDBPath;
             string fileName = Path.GetFileName(_prodDBPath);
             
             string backupPath = _prodDBPath.Replace(fileName, Path.GetFileNameWithoutExtension(_prodDBPath) + DateTime.Today.Month.ToString() + "-" + DateTime.Today.Day.ToString() + "-" + DateTime.Today.Year.ToString() + ".mdb");
@@ -671,8 +666,7 @@ namespace SyreNo
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    WriteLog(msg, true);
+                    WriteLog(ex.Message, true);
                 }
             }
 
@@ -714,9 +708,7 @@ namespace SyreNo
             string flds = BuildFieldString(theTable);
             // The same list names the target and the source columns, so values line up by name
             // rather than by position; this gives "( [A],[C] )  select [A],[C]".
-            string sel = "( " + flds + " )  select " + flds;
-
-            return sel;
+            return "( " + flds + " )  select " + flds;
 
         }
         #region Helper Functions
@@ -728,11 +720,9 @@ namespace SyreNo
         /// </summary>
         private void BuildColumnLists(string tableName, ref Hashtable importColumns, ref Hashtable outputColumns)
         {
-            string cmd;
-
             // read production DB
-            cmd = "select top 1 * from " + tableName;
-            DataTable tbl = AccessHelper.ExecuteDataset(_prodDBConn, CommandType.Text, cmd).Tables[0];
+            string sql = "select top 1 * from " + tableName;
+            DataTable tbl = AccessHelper.ExecuteDataset(_prodDBConn, CommandType.Text, sql).Tables[0];
             foreach (DataColumn col in tbl.Columns)
             {
                 outputColumns.Add(col.ColumnName, col.ColumnName);
@@ -741,7 +731,7 @@ namespace SyreNo
 
 
 
-            tbl = AccessHelper.ExecuteDataset(_newConn, CommandType.Text, cmd).Tables[0];
+            tbl = AccessHelper.ExecuteDataset(_newConn, CommandType.Text, sql).Tables[0];
             foreach (DataColumn col in tbl.Columns)
             {
                 importColumns.Add(col.ColumnName, col.ColumnName);
@@ -898,7 +888,6 @@ namespace SyreNo
             _prodDBConn.Close();
 
             // determine name for production backup
-            string dbPath = _prodDBPath;
             string fileName = Path.GetFileName(_prodDBPath);
             // The backup sits beside production with month, day and year appended without padding;
             // a second run on the same day overwrites that day's backup.
@@ -927,7 +916,7 @@ namespace SyreNo
 
 
 
-        #endregion read DB functions
+        #endregion
 
         #region Initialization
         /// <summary>
@@ -973,21 +962,11 @@ namespace SyreNo
                 DataSet distDS = AccessHelper.ExecuteDataset(distDBConn, "qGetVersion");
                 DataSet prodDS = AccessHelper.ExecuteDataset(prodDBConn, "qGetVersion");
 
-                DateTime distVersion = DBGeneral.ZERO_DATE;
-                DateTime prodVersion = DBGeneral.ZERO_DATE;
-
-                distVersion = Convert.ToDateTime(distDS.Tables[0].Rows[0]["ReleaseDate"]);
-                prodVersion = Convert.ToDateTime(prodDS.Tables[0].Rows[0]["ReleaseDate"]);
+                DateTime distVersion = Convert.ToDateTime(distDS.Tables[0].Rows[0]["ReleaseDate"]);
+                DateTime prodVersion = Convert.ToDateTime(prodDS.Tables[0].Rows[0]["ReleaseDate"]);
                 // Holds the distribution's release date, not production's.
                 _prodVersion = distVersion;
-                if (prodVersion >= distVersion)
-                {
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
+                return prodVersion >= distVersion;
             }
             catch (Exception)
             {
@@ -1012,9 +991,9 @@ namespace SyreNo
             string distFile = Path.Combine(ROOT_FOLDER, _currentSource.DistDatabase);
             if (!File.Exists(distFile))
             {
-                ApplicationException aex = new ApplicationException("Distribution Database not found - " + distFile);
-                aex.Source = "Validate Properties";
-                throw aex;
+                ApplicationException ex = new ApplicationException("Distribution Database not found - " + distFile);
+                ex.Source = "Validate Properties";
+                throw ex;
 
             }
 
@@ -1024,9 +1003,7 @@ namespace SyreNo
         private void DistributeDatabase()
         {
 
-            string distDBPath = Path.Combine(ROOT_FOLDER,_currentSource.DistDatabase);
-
-            File.Copy(distDBPath, _currentSource.CurrentProdPath);
+            File.Copy(Path.Combine(ROOT_FOLDER,_currentSource.DistDatabase), _currentSource.CurrentProdPath);
 
         }
         #endregion
@@ -1058,24 +1035,24 @@ namespace SyreNo
         private void LinkTable(string tableName, Catalog cat)
         {
 
-            Table Link = new Table();
+            Table link = new Table();
 
             // A link left by an earlier run would make the append fail; deleting a link that isn't
             // there throws, which the helper ignores.
             DeleteLinkedTable(tableName + "Import", cat);
 
-            Link.Name = tableName + "Import";
-            Link.ParentCatalog = cat;
+            link.Name = tableName + "Import";
+            link.ParentCatalog = cat;
 
-            Link.Properties["Jet OLEDB:Create Link"].Value = true;
+            link.Properties["Jet OLEDB:Create Link"].Value = true;
             // The link must carry the same password as the production file or Jet can't open it.
-            Link.Properties["Jet OLEDB:Link Provider String"].Value = "MS Access;Pwd=" + _dbpwd;
-            Link.Properties["Jet OLEDB:Link Datasource"].Value = _currentSource.CurrentProdPath;
-            Link.Properties["Jet OLEDB:Remote Table Name"].Value = tableName;
-            cat.Tables.Append(Link);
+            link.Properties["Jet OLEDB:Link Provider String"].Value = "MS Access;Pwd=" + _dbpwd;
+            link.Properties["Jet OLEDB:Link Datasource"].Value = _currentSource.CurrentProdPath;
+            link.Properties["Jet OLEDB:Remote Table Name"].Value = tableName;
+            cat.Tables.Append(link);
             cat.Tables.Refresh();
 
-            Link = null;
+            link = null;
 
 
         }

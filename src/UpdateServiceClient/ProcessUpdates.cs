@@ -186,15 +186,15 @@ namespace UpdateServiceClient
         /// Gets the EXE version information using the given EXE. This
         /// is then compared to the version sent from the server.
         /// </summary>
-        internal bool CheckVersion(int versionID, FLVersion releaseVersion, string EXEName, out string EXEVersion)
+        internal bool CheckVersion(int versionID, FLVersion releaseVersion, string exeName, out string fileVersion)
         {
             // Get the version information
-            FileVersionInfo exeInfo = FileVersionInfo.GetVersionInfo(EXEName);
+            FileVersionInfo exeInfo = FileVersionInfo.GetVersionInfo(exeName);
 
             Version exeVersion = new Version(exeInfo.FileMajorPart, exeInfo.FileMinorPart, 
                 exeInfo.FileBuildPart, exeInfo.FilePrivatePart);
 
-            EXEVersion = exeInfo.FileVersion;
+            fileVersion = exeInfo.FileVersion;
 
             return NewerVersion(releaseVersion, exeVersion);
         }

@@ -225,10 +225,10 @@ namespace LinkCommon.Datasets
 						row[cols[3]] = detail["PartNumber"];
 					if (row.Table == tablePiece)
 					{
-						bool none = row.IsNull(cols[3]) || row[cols[3]].ToString() == "";
-						if (none && fireList)
+						bool noPartNumber = row.IsNull(cols[3]) || row[cols[3]].ToString() == "";
+						if (noPartNumber && fireList)
 							row[cols[3]] = Options.Instance.FireListDefaultPipe;
-						row["PNOverride"] = none && fireList;
+						row["PNOverride"] = noPartNumber && fireList;
 					}
 				}
 			}

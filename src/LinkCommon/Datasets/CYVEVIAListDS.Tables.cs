@@ -1,5 +1,4 @@
-// The listing dataset's tables and rows in the typed-dataset form, lean: only the members that
-// InitClass and the callers use. Rows read their columns by name.
+// The listing dataset's tables and rows in the typed-dataset form. Rows read their columns by name.
 namespace LinkCommon.Datasets {
     using System;
     using System.Data;

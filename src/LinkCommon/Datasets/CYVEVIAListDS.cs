@@ -446,4 +446,3 @@ namespace LinkCommon.Datasets {
         }
     }
 }
-#pragma warning restore 1591

@@ -24,13 +24,13 @@ namespace Teldazo.General
             return ((DataView)cursor.List)[grd.Bookmark].Row;
         }
 
-        public static DataRow GetGridRow(Form frm, C1.Win.C1List.C1Combo grd)
+        public static DataRow GetGridRow(Form frm, C1.Win.C1List.C1Combo combo)
         {
-            if (grd.Bookmark == -1)
+            if (combo.Bookmark == -1)
                 return null;
 
-            var cursor = (CurrencyManager)frm.BindingContext[grd.DataSource, grd.DataMember];
-            return ((DataView)cursor.List)[grd.Bookmark].Row;
+            var cursor = (CurrencyManager)frm.BindingContext[combo.DataSource, combo.DataMember];
+            return ((DataView)cursor.List)[combo.Bookmark].Row;
         }
 
         public static void DeleteGridRows(C1.Win.C1TrueDBGrid.C1TrueDBGrid grid)
@@ -40,8 +40,8 @@ namespace Teldazo.General
 
             // Deleting the last selected index first keeps the lower indexes valid, because
             // removing a row shifts every row below it up by one.
-            int myIndex = grid.SelectedRows[grid.SelectedRows.Count - 1];
-            grid.Delete(myIndex);
+            int lastSelected = grid.SelectedRows[grid.SelectedRows.Count - 1];
+            grid.Delete(lastSelected);
             // Recursion ends once SelectedRows is empty, which relies on Delete removing the index
             // from the selection; each selected row adds one level of call depth.
             DeleteGridRows(grid);

@@ -7,7 +7,7 @@ using Xunit;
 namespace SelteTec.Tests.Dist
 {
 	/// <summary>
-	/// J13 through CYVEVIADistMgr.VerifyDatabase, on files made from SQL. The manager's root folder
+	/// Database distribution through CYVEVIADistMgr.VerifyDatabase, on files made from SQL. The manager's root folder
 	/// and the production paths are process-wide, so these run in the ProgramData collection.
 	/// </summary>
 	[Collection("ProgramData")]

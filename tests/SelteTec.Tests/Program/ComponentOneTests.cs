@@ -9,7 +9,7 @@ using Xunit;
 namespace SelteTec.Tests.Program
 {
 	/// <summary>
-	/// J17: Teldazo.General.ComponentOneStandard's grid and combo helpers on a form under Xvfb; with
+	/// Teldazo.General.ComponentOneStandard's grid and combo helpers on a form under Xvfb; with
 	/// the other screens, as Mono's forms share one X connection.
 	/// </summary>
 	[Collection("ProgramData")]

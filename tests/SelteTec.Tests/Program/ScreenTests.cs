@@ -14,9 +14,9 @@ namespace SelteTec.Tests.Program
 {
 	/// <summary>
 	/// The screens as the tray and the export dialog open them, on the sample listing (job 1001,
-	/// list area 1: a part missing from the parts book and a 1" pipe without a part number): J4
-	/// options, J5/J7 the dialog naming the target after the chosen job, J8 review, J9 missing parts
-	/// and the alerts, J10 BOM export format, J11 parts book, J14 refresh.
+	/// list area 1: a part missing from the parts book and a 1" pipe without a part number):
+	/// options, the dialog naming the target after the chosen job, review, missing parts and the
+	/// alerts, BOM export format, parts book, refresh.
 	/// </summary>
 	[Collection("ProgramData")]
 	public class ScreenTests : IDisposable

@@ -10,7 +10,7 @@ using static SelteTec.Tests.Program.ProgramHost;
 namespace SelteTec.Tests.Program
 {
 	/// <summary>
-	/// J1 and J15: the start as Program.Main makes it (LinkApplication → LLMain.Initialize → tray)
+	/// The start as Program.Main makes it (LinkApplication → LLMain.Initialize → tray)
 	/// and Exit from the tray. The distribution works in the shared data folder (under Mono
 	/// /usr/share/SelteTec), which starts here without the program's database.
 	/// </summary>

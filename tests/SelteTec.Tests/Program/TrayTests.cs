@@ -8,7 +8,7 @@ using static SelteTec.Tests.Program.ProgramHost;
 namespace SelteTec.Tests.Program
 {
 	/// <summary>
-	/// J2 and J3: the tray over the watcher of the temp folder, with a listing file of its own name
+	/// Watching, pausing and resuming: the tray over the watcher of the temp folder, with a listing file of its own name
 	/// appearing, changing and going away there.
 	/// </summary>
 	[Collection("ProgramData")]

@@ -53,7 +53,7 @@ namespace SelteTec.Tests.Transfer
 	}
 
 	/// <summary>
-	/// J6 by FTP and by queue, and J7's e-mail, through the exports on the sample listing (job
+	/// The listing transfer by FTP and by queue, and the BOM file's e-mail, through the exports on the sample listing (job
 	/// 1001, list area 2) with the options set as the Options screen sets them. The queue needs
 	/// rabbitmq-server on this machine; once a process has used a second queue host, Mono's RabbitMQ
 	/// provider fails every later queue call, so the unreachable queue comes last and only once.

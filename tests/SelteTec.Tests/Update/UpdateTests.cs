@@ -11,7 +11,7 @@ using Xunit;
 namespace SelteTec.Tests.Update
 {
 	/// <summary>
-	/// J12 through ProcessUpdates and UpdateClient against the running update server stand-in.
+	/// The update check through ProcessUpdates and UpdateClient against the running update server stand-in.
 	/// The program under test is version 1.0.0.0 (SelteTec.csproj).
 	/// </summary>
 	[Collection("UpdateServer")]
