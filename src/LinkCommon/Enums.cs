@@ -3,7 +3,8 @@ using System;
 namespace LinkCommon
 {
 	/// <summary>
-	/// The export targets. One target goes by several names; the aliases share its bit.
+	/// The export targets. One target goes by several names; the aliases share its bit, and
+	/// Options.xml names every alias of the default target, so they stay.
 	/// </summary>
 	[Flags]
 	public enum LinkTarget
@@ -24,18 +25,13 @@ namespace LinkCommon
 	{
 		Standalone,
 		Purchasing,
-		Admin,
-		Fabricator = Standalone,
-		Supplier = Purchasing,
-		Sales = Admin,
-		CYVEVIAMaterials = Admin
+		Admin
 	}
 
 	public enum TransferTarget
 	{
 		Purchasing,
-		Admin,
-		CYVEVIA = Purchasing
+		Admin
 	}
 
 	public enum VRVersion

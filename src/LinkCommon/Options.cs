@@ -13,23 +13,15 @@ namespace LinkCommon
 	{
 		Local,
 		FTP,
-		File = Local,
-		Ftp = FTP,
-		Download = FTP,
-		UpdateServiceDB = FTP,
 		Queue,
-		QUEUE = Queue,
-		EmailAndDownload,
-		DownloadAndUpdateServiceDB = EmailAndDownload
+		EmailAndDownload
 	}
 
 	public enum PackageFormat
 	{
 		BOM,
 		ListApp,
-		ADXFileFormat,
-		Dataset = ListApp,
-		Database = ADXFileFormat
+		ADXFileFormat
 	}
 
 	public enum LoggingLevel

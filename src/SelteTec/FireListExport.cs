@@ -48,13 +48,13 @@ namespace SelteTec
 		/// </summary>
 		public override string TargetFilePath
 		{
-			// For the service database transfer, the job is built in the temp folder under the
+			// For the FTP transfer, the job is built in the temp folder under the
 			// target file name.
 			get
 			{
-				if( _transferMethod == TransferMethod.File )
+				if( _transferMethod == TransferMethod.Local )
 					return _targetFilePath;
-				else if( _transferMethod == TransferMethod.UpdateServiceDB )
+				else if( _transferMethod == TransferMethod.FTP )
 					return Path.Combine( Path.GetTempPath(), _targetFile );
 				else
 					return _targetFilePath;
@@ -122,7 +122,7 @@ namespace SelteTec
 			// Package-and-send switches the transfer method before packaging, which also changes
 			// TargetFilePath.
 			if( Package == PackageSettings.PackageAndSend )
-				_transferMethod = TransferMethod.DownloadAndUpdateServiceDB;
+				_transferMethod = TransferMethod.EmailAndDownload;
 
 			CreatePackage();
 			TransferPackage();

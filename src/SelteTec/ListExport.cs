@@ -143,7 +143,7 @@ namespace SelteTec
 		protected virtual void TransferPackage()
 		{
 			switch (_transferMethod) {
-				case LinkCommon.TransferMethod.Download:
+				case LinkCommon.TransferMethod.FTP:
 					OnProgressUpdate(98, "Uploading to FTP Site...");
 					FTPPackage();
 					// After an upload both the package and the export file are deleted; under

@@ -42,7 +42,7 @@ namespace SelteTec
             int adjustment = 0;
 
             // Prep progress events if we're uploading via FTP.
-            if (_transferMethod == TransferMethod.Ftp)
+            if (_transferMethod == TransferMethod.FTP)
                 adjustment = -15;
 
             // Progress
@@ -57,14 +57,14 @@ namespace SelteTec
             {
                 // File packages straight to the target path. Queue sends the dataset without
                 // creating a zip. FTP builds the zip in the temp folder and uploads it.
-                case TransferMethod.File:
+                case TransferMethod.Local:
                     CreatePackage();
                     TransferPackage();
                     break;
                 case TransferMethod.Queue:
                     SendTransferFile();
                     break;
-                case TransferMethod.Ftp:
+                case TransferMethod.FTP:
                     CreatePackage();
                     OnProgressUpdate(85, "Uploading to FTP Site");
                     _packageFile = TargetFilePath;
@@ -85,14 +85,14 @@ namespace SelteTec
 
             // The CYVEVIA Materials environment sends to the admin queue. Every other environment
             // sends to purchasing.
-            if (LinkCommon.Options.Instance.LinkEnvironment == LinkEnvironment.CYVEVIAMaterials)
+            if (LinkCommon.Options.Instance.LinkEnvironment == LinkEnvironment.Admin)
             {
                 target = TransferTarget.Admin;
                 queue = LinkCommon.Options.Instance.AdminQueue;
             }
             else
             {
-                target = TransferTarget.CYVEVIA;
+                target = TransferTarget.Purchasing;
                 queue = LinkCommon.Options.Instance.PurchasingQueue;
             }
 
@@ -110,10 +110,10 @@ namespace SelteTec
         {
             switch(LinkCommon.Options.Instance.PackageFormat)
             {
-                case PackageFormat.Dataset:
+                case PackageFormat.ListApp:
                     PackageDataset();
                     break;
-                case PackageFormat.Database:
+                case PackageFormat.ADXFileFormat:
                     PackageDatabase();
                     break;
             }
@@ -149,7 +149,7 @@ namespace SelteTec
             int adjustment = 0;
 
             // Prep progress events if we're uploading via FTP.
-            if (_transferMethod == TransferMethod.Ftp)
+            if (_transferMethod == TransferMethod.FTP)
                 adjustment = -15;
 
             // The database is compacted as a copy so the source listing file is never altered.
@@ -183,9 +183,9 @@ namespace SelteTec
                 // Queue and other methods get an empty path, since they produce no package file.
                 switch (_transferMethod)
                 {
-                    case TransferMethod.File:
+                    case TransferMethod.Local:
                         return _targetFilePath;
-                    case TransferMethod.Ftp:
+                    case TransferMethod.FTP:
                         return System.IO.Path.Combine(
                             System.IO.Path.GetTempPath(), _targetFile);
                 }

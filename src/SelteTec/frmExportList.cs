@@ -92,25 +92,25 @@ namespace SelteTec
 					this._myExport.TargetFile = this.CurrentJob.JobNumber + "_" + DateTime.Now.ToString("HH_mm") + ".mtf";
 					switch (LinkCommon.Options.Instance.TransferMethod)
 					{
-						case TransferMethod.File:
+						case TransferMethod.Local:
 							this.txtFile.Text = Path.Combine(LinkCommon.Options.Instance.TransferTarget, this._myExport.TargetFile);
 							break;
 						case TransferMethod.FTP:
 						default:
 							this.txtFile.Text = Path.Combine(LinkCommon.Options.Instance.TransferTarget, this._myExport.TargetFile);
 							break;
-						case TransferMethod.QUEUE:
+						case TransferMethod.Queue:
 							switch (LinkCommon.Options.Instance.LinkEnvironment)
 							{
-								case LinkEnvironment.Fabricator:
+								case LinkEnvironment.Standalone:
 									this.txtFile.Text = Path.Combine(LinkCommon.Options.Instance.TransferTarget, this._myExport.TargetFile);
 									break;
-								case LinkEnvironment.Supplier:
-									// Supplier and Sales show a queue name instead of a path, and
+								case LinkEnvironment.Purchasing:
+									// Purchasing and Admin show a queue name instead of a path, and
 									// cmdExport_Click copies it into TargetFilePath.
 									this.txtFile.Text = LinkCommon.Options.Instance.PurchasingQueue;
 									break;
-								case LinkEnvironment.Sales:
+								case LinkEnvironment.Admin:
 									this.txtFile.Text = LinkCommon.Options.Instance.AdminQueue;
 									break;
 							}
@@ -192,7 +192,7 @@ namespace SelteTec
 				
 					switch (LinkCommon.Options.Instance.TransferMethod)
 					{
-						case TransferMethod.QUEUE:
+						case TransferMethod.Queue:
 							this.lblTargetCaption.Text = "Transfer Queue";
 							this.txtFile.Enabled = false;
 							break;
@@ -346,7 +346,7 @@ namespace SelteTec
 				return;			
 			}
 			// Only a File transfer of a transfer file needs this folder to exist.
-			if (this._myExport.TransferMethod == LinkCommon.TransferMethod.File && this._target == LinkTarget.TransferFile)
+			if (this._myExport.TransferMethod == LinkCommon.TransferMethod.Local && this._target == LinkTarget.TransferFile)
 			{
 				if (!System.IO.Directory.Exists(LinkCommon.Options.Instance.PurchasingTransferFileFolder))
 				{
@@ -403,13 +403,13 @@ namespace SelteTec
 				}
 				switch (LinkCommon.Options.Instance.TransferMethod)
 				{
-					case TransferMethod.File:
+					case TransferMethod.Local:
 						MessageBox.Show("Export is complete. The export file is at: " + targetFilePath + ".", "Export");
 						break;
 					case TransferMethod.FTP:
 						MessageBox.Show("Export is complete. The export file " + this._myExport.TargetFile + " has been uploaded to the ftp site.");
 						break;
-					case TransferMethod.QUEUE:
+					case TransferMethod.Queue:
 						// Keys on the default target from the options, not on this dialog's
 						// target.
 						if (LinkCommon.Options.Instance.DefaultTarget == LinkTarget.FireList)

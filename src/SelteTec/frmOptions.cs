@@ -178,7 +178,7 @@ namespace SelteTec {
 
          this.txtParts.Text         = Options.Instance.PartsPath;
 
-         this.rbTransferFile.Checked   = Options.Instance.TransferMethod == TransferMethod.File;
+         this.rbTransferFile.Checked   = Options.Instance.TransferMethod == TransferMethod.Local;
          this.rbTransferFTP.Checked    = Options.Instance.TransferMethod == TransferMethod.FTP;
          this.rbMQ.Checked             = Options.Instance.TransferMethod == TransferMethod.Queue;
 
@@ -197,7 +197,7 @@ namespace SelteTec {
       /// </summary>
       private void SetTransferUI() {
          switch (Options.Instance.TransferMethod) {
-            case TransferMethod.File:
+            case TransferMethod.Local:
                this.pnlMQ.Visible         = false;
                this.pnlTransferFile.Visible  = true;
                this.pnlTransferFTP.Visible   = false;
@@ -252,7 +252,7 @@ namespace SelteTec {
 
          if (this._loading) return;
 
-         Options.Instance.TransferMethod = this.rbTransferFile.Checked ? TransferMethod.File :
+         Options.Instance.TransferMethod = this.rbTransferFile.Checked ? TransferMethod.Local :
                                           this.rbTransferFTP.Checked ? TransferMethod.FTP :
                                                                        TransferMethod.Queue;
          this.SetTransferUI();

@@ -143,7 +143,7 @@ namespace SelteTec.Tests.Program
 			_options.PackageFormat = format;
 			string target = Path.Combine(_dir, "1001_10_00.mtf");
 			TransferFileExport export = Filled(new TransferFileExport(_listing));
-			export.TransferMethod = TransferMethod.File;
+			export.TransferMethod = TransferMethod.Local;
 			export.TargetFilePath = target;
 			export.Export("1001", 2, false);
 			string entry = Path.Combine(_dir, "entry");
@@ -193,7 +193,7 @@ namespace SelteTec.Tests.Program
 
 			_options.PackageFormat = PackageFormat.ListApp;
 			TransferFileExport transfer = Filled(new TransferFileExport(_listing));
-			transfer.TransferMethod = TransferMethod.File;
+			transfer.TransferMethod = TransferMethod.Local;
 			transfer.TargetFilePath = Path.Combine(_dir, "1001_10_00.mtf");
 			transfer.Export("1001", null, false);
 			using (ZipArchive zip = ZipFile.OpenRead(transfer.TargetFilePath))

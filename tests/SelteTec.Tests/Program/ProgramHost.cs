@@ -42,7 +42,7 @@ namespace SelteTec.Tests.Program
 			_options.FireListRootDir = Dir;
 			_options.FireListTargetFolder = Dir;
 			_options.PurchasingTransferFileFolder = Dir;
-			_options.TransferMethod = TransferMethod.File;
+			_options.TransferMethod = TransferMethod.Local;
 			_options.UseLocalPartNumbers = true;
 			_options.RequirePO = false;
 			_options.CurrentFabricator = Fabricator.Jalnenia;
