@@ -3,8 +3,8 @@ using System;
 namespace LinkCommon
 {
 	/// <summary>
-	/// The export targets. One target goes by several names; the aliases share its bit, and
-	/// Options.xml names every alias of the default target, so they stay.
+	/// The export targets. The code uses the first name of each; the aliases share its bit and
+	/// stay because Options.xml names every alias of the default target.
 	/// </summary>
 	[Flags]
 	public enum LinkTarget

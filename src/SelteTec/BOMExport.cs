@@ -14,7 +14,7 @@ namespace SelteTec
 	{
 		public BOMExport(string sourceFile) : base(sourceFile)
 		{
-			_cyveviaListDS.LinkTarget = LinkCommon.LinkTarget.iListsBOM;
+			_cyveviaListDS.LinkTarget = LinkCommon.LinkTarget.BOM;
 			// The BOM export is never zipped, so CreatePackage only points PackageFile at the
 			// export file.
 			_packageMethod = PackageMethod.Plain;

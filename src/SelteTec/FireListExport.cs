@@ -33,7 +33,7 @@ namespace SelteTec
 		public FireListExport( string sourceFile )
 			: base( sourceFile )
 		{
-			_cyveviaListDS.LinkTarget = LinkTarget.FireList;
+			_cyveviaListDS.LinkTarget = LinkTarget.Jalnenia;
 		}
 
 		string FireListJobConnection

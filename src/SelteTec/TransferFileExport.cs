@@ -26,7 +26,7 @@ namespace SelteTec
         public TransferFileExport(string sourceFile)
             : base(sourceFile)
         {
-            _cyveviaListDS.LinkTarget = LinkTarget.Cyvevia;
+            _cyveviaListDS.LinkTarget = LinkTarget.ListingTransfer;
         }
 
         #endregion

@@ -16,7 +16,7 @@ namespace SelteTec
 		private BindingSource[] _dataSources;
 		private ListExport.PackageSettings _package;
 
-		private LinkTarget _target = LinkTarget.TransferFile;
+		private LinkTarget _target = LinkTarget.ListingTransfer;
 		#endregion
 		
 		#region initialization
@@ -41,13 +41,13 @@ namespace SelteTec
 			//access the UI layer
 			switch (this._target)
 			{
-				case LinkTarget.FireList:
+				case LinkTarget.Jalnenia:
 					this._myExport = new FireListExport(LLMain.Watcher.SourceFilePath);
 					break;
-				case LinkTarget.TransferFile:
+				case LinkTarget.ListingTransfer:
 					this._myExport = new TransferFileExport(LLMain.Watcher.SourceFilePath);
 					break;
-				case LinkTarget.BOMExport:
+				case LinkTarget.BOM:
 					this._myExport = new BOMExport(LLMain.Watcher.SourceFilePath);
 					break;
 			}
@@ -82,11 +82,11 @@ namespace SelteTec
 			}
 			switch (this._target)
 			{
-				case LinkTarget.FireList:
+				case LinkTarget.Jalnenia:
 					this._myExport.TargetFile = this.CurrentJob.JobNumber + ".JOB";
 					this.txtFile.Text = Path.Combine(LinkCommon.Options.Instance.FireListTargetFolder, _myExport.TargetFile);
 					break;
-				case LinkTarget.TransferFile:
+				case LinkTarget.ListingTransfer:
 					// Job 1234 at 14:05 gives "1234_14_05.mtf". The time is taken when the job
 					// changes or SetUI runs, not at export.
 					this._myExport.TargetFile = this.CurrentJob.JobNumber + "_" + DateTime.Now.ToString("HH_mm") + ".mtf";
@@ -117,7 +117,7 @@ namespace SelteTec
 							break;
 					}
 					break;
-				case LinkTarget.BOMExport:
+				case LinkTarget.BOM:
 					// Job 1234 at 14:05 gives "1234_14_05." plus the format's enum name. Only this
 					// branch sets TargetFilePath here; Export sets it from txtFile again.
 					string fileName = this.CurrentJob.JobNumber + "_" + DateTime.Now.ToString("HH_mm") + "." + LinkCommon.Options.Instance.BOMExportFormat.ToString();
@@ -182,13 +182,13 @@ namespace SelteTec
 		{
 			switch (this._target)
 			{
-				case LinkTarget.FireList:
+				case LinkTarget.Jalnenia:
 					this.lblTargetCaption.Text = "FireList Job File";
 					this.chkOnlyLoose.Visible = false;
 					// A FireList export always starts with items lacking part numbers included.
 					this.chkIncludeNonParts.Checked = true;
 					break;
-				case LinkTarget.TransferFile:
+				case LinkTarget.ListingTransfer:
 				
 					switch (LinkCommon.Options.Instance.TransferMethod)
 					{
@@ -213,7 +213,7 @@ namespace SelteTec
 					this.chkExplodeHanger.Left = chkIncludeNonParts.Left;
 
 					break;
-				case LinkTarget.BOMExport:
+				case LinkTarget.BOM:
 					this.lblTargetCaption.Text = "Export File";
 					this.chkOnlyLoose.Visible = false;
 					this.chkIncludeNonParts.Visible = false;
@@ -346,7 +346,7 @@ namespace SelteTec
 				return;			
 			}
 			// Only a File transfer of a transfer file needs this folder to exist.
-			if (this._myExport.TransferMethod == LinkCommon.TransferMethod.Local && this._target == LinkTarget.TransferFile)
+			if (this._myExport.TransferMethod == LinkCommon.TransferMethod.Local && this._target == LinkTarget.ListingTransfer)
 			{
 				if (!System.IO.Directory.Exists(LinkCommon.Options.Instance.PurchasingTransferFileFolder))
 				{
@@ -412,7 +412,7 @@ namespace SelteTec
 					case TransferMethod.Queue:
 						// Keys on the default target from the options, not on this dialog's
 						// target.
-						if (LinkCommon.Options.Instance.DefaultTarget == LinkTarget.FireList)
+						if (LinkCommon.Options.Instance.DefaultTarget == LinkTarget.Jalnenia)
 						{
 							MessageBox.Show("Export is complete. The export file is at: " + targetFilePath + ".", "Export");
 						}

@@ -45,8 +45,8 @@ namespace SelteTec {
          this.rbAdmin.Tag              = LinkEnvironment.Admin;
 
          this.rbJalneniaExport.Tag     = LinkTarget.Jalnenia;
-         this.rbCYVEVIAExport.Tag          = LinkTarget.CYVEVIA;
-         this.rbBOMExport.Tag          = LinkTarget.BOMExport;
+         this.rbCYVEVIAExport.Tag          = LinkTarget.ListingTransfer;
+         this.rbBOMExport.Tag          = LinkTarget.BOM;
 
          this.lblVersion.Text          = "Version: " + Application.ProductVersion;
 
@@ -164,9 +164,9 @@ namespace SelteTec {
          this.rbPurchasing.Checked     = Options.Instance.LinkEnvironment == LinkEnvironment.Purchasing;
          this.rbStandalone.Checked     = Options.Instance.LinkEnvironment == LinkEnvironment.Standalone;
 
-         this.rbCYVEVIAExport.Checked      = Options.Instance.DefaultTarget == LinkTarget.CYVEVIA;
+         this.rbCYVEVIAExport.Checked      = Options.Instance.DefaultTarget == LinkTarget.ListingTransfer;
          this.rbJalneniaExport.Checked = Options.Instance.DefaultTarget == LinkTarget.Jalnenia;
-         this.rbBOMExport.Checked      = Options.Instance.DefaultTarget == LinkTarget.BOMExport;
+         this.rbBOMExport.Checked      = Options.Instance.DefaultTarget == LinkTarget.BOM;
 
 
          // OnPropertyChanged updates the option on the click itself, so the Enabled binding on

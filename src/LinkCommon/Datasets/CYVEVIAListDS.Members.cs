@@ -215,7 +215,7 @@ namespace LinkCommon.Datasets
 		/// </summary>
 		private void SetPartNumbers()
 		{
-			bool fireList = (_linkTarget & LinkTarget.FireList) != 0;
+			bool fireList = (_linkTarget & LinkTarget.Jalnenia) != 0;
 			foreach (string[] cols in PART_COLUMNS)
 			{
 				foreach (DataRow row in this.Tables[cols[0]].Rows)

@@ -24,7 +24,7 @@ namespace SelteTec.Tests.LinkCommon
 		{
 			Options.Instance.SetPartsBook(TestFiles.DatabaseFromFile(Path.Combine(_dir, "Parts.mdb"), "stubs/AutoSPRINK/Parts.sql"));
 			_ds.DBPath = TestFiles.DatabaseFromFile(Path.Combine(_dir, "AS1001.mdb"), "stubs/AutoSPRINK/AS1001.sql");
-			_ds.LinkTarget = LinkTarget.FireList;
+			_ds.LinkTarget = LinkTarget.Jalnenia;
 			_ds.Fill();
 		}
 

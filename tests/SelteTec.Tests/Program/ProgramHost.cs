@@ -49,7 +49,7 @@ namespace SelteTec.Tests.Program
 			// FireList installed here, with the release of the program's database already known,
 			// so loading asks nothing.
 			SetField(_options, "_fireListDataDir", Dir);
-			SetField(_options, "_supportedTargets", LinkTarget.ListingTransfer | LinkTarget.FireList);
+			SetField(_options, "_supportedTargets", LinkTarget.ListingTransfer | LinkTarget.Jalnenia);
 			_options.FirstTime = false;
 			_options.LastFireListVersion = Convert.ToString(TestFiles.Scalar(Fab, "select Version from qGetVersion"));
 			// As the start: the program's database linked to the parts book, then the cache loaded.

@@ -97,7 +97,7 @@ namespace SelteTec.Tests.Program
 		[Fact]
 		public void TheJobFileFollowsTheChosenJob()
 		{
-			using (frmExportList dialog = ExportDialog(LinkTarget.FireList, "Warehouse Annex"))
+			using (frmExportList dialog = ExportDialog(LinkTarget.Jalnenia, "Warehouse Annex"))
 			{
 				TextBox file = Field<TextBox>(dialog, "txtFile");
 				Assert.Equal(Path.Combine(_host.Dir, "1002.JOB"), file.Text);
@@ -114,7 +114,7 @@ namespace SelteTec.Tests.Program
 		public void TheBOMFormatScreenSetsTheFileTypeAndTheColumnsOfTheExport()
 		{
 			Options.Instance.BOMExportList = null;
-			using (frmExportList dialog = ExportDialog(LinkTarget.BOMExport, "Warehouse Annex"))
+			using (frmExportList dialog = ExportDialog(LinkTarget.BOM, "Warehouse Annex"))
 			{
 				Dialog<frmBOMExportFormat>(() => Call(dialog, "cmdBOMExportFormat_Click", null, EventArgs.Empty), f =>
 				{
@@ -182,7 +182,7 @@ namespace SelteTec.Tests.Program
 		[Fact]
 		public void TheAlertOpensTheMissingPartsAndRefreshKeepsTheListAreaOfTheReloadedListing()
 		{
-			using (frmExportList dialog = ExportDialog(LinkTarget.FireList, "Main Street Office"))
+			using (frmExportList dialog = ExportDialog(LinkTarget.Jalnenia, "Main Street Office"))
 			{
 				ComboBox listArea = Field<ComboBox>(dialog, "cboListArea");
 				Panel alert = Field<Panel>(dialog, "pnlAlert");
@@ -213,7 +213,7 @@ namespace SelteTec.Tests.Program
 		public void AListingWithoutJobsLeavesExportDisabled()
 		{
 			LLMain.Watcher.SourceFilePath = Path.Combine(_host.Dir, "AS0000.mdb");
-			using (frmExportList dialog = new frmExportList(LinkTarget.FireList))
+			using (frmExportList dialog = new frmExportList(LinkTarget.Jalnenia))
 			{
 				dialog.Show();
 				Application.DoEvents();

@@ -43,7 +43,7 @@ namespace SelteTec.Tests.Program
 			File.WriteAllText(_file, "");
 			Assert.True(Shows("New Listing Data"));
 			Assert.Equal(_file, LLMain.Watcher.SourceFilePath);
-			using (frmExportList export = new frmExportList(LinkTarget.BOMExport))
+			using (frmExportList export = new frmExportList(LinkTarget.BOM))
 				Assert.Equal(_file, Field<ListExport>(export, "_myExport").SourceFilePath);
 
 			File.Delete(_file);
